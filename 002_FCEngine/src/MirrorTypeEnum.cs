@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace FCEngine
+{
+    /// <summary>
+    /// Implicit values, 0 and 1.
+    /// </summary>
+    public enum MirrorTypeEnum
+    {
+        MT_Horizontal,
+        MT_Vertical
+    }
+}

@@ -1,0 +1,22 @@
+namespace FCEngine
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Lets .NET code subscribe with events; the runtime connects each handler to the
+    /// IProcessingEvents sink.
+    /// </summary>
+    [ComImport]
+    [TypeIdentifier("c0000000-0000-4ae2-b6df-b9c873e9b78e", "FCEngine.IProcessingEvents_Event")]
+    [ComEventInterface(typeof(IProcessingEvents), typeof(IProcessingEvents))]
+    public interface IProcessingEvents_Event
+    {
+        /// <summary>
+        /// Handlers run on the engine's callback, so a slow handler delays processing.
+        /// </summary>
+        event IProcessingEvents_OnProgressEventHandler OnProgress;
+        event IProcessingEvents_OnErrorEventHandler OnError;
+        event IProcessingEvents_OnWarningEventHandler OnWarning;
+        event IProcessingEvents_OnMessageEventHandler OnMessage;
+    }
+}

@@ -1,0 +1,10 @@
+namespace EnginesPool
+{
+    /// <summary>
+    /// Uses by EnginePoolManager
+    /// </summary>
+    public interface IProgressIndicator
+    {
+        void OnChunkProcessed();
+    }
+}

@@ -1,0 +1,8 @@
+namespace EnginesPool
+{
+    public interface IStreamReader
+    {
+        FCEngine.IReadStream TryGetReadStream();
+        bool IsEmpty();
+    }
+}
