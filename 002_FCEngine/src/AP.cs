@@ -418,7 +418,6 @@ namespace FCEngine {
     /// subscribe through it.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     public delegate void IScanManagerEvents_ScanStoppedEventHandler();
 
     /// <summary>

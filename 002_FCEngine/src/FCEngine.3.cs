@@ -531,5 +531,32 @@ namespace FCEngine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         void Unload();
+
+        [DispId(3)]
+        string CustomerProjectId
+        {
+            [DispId(3), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] 
+            get; 
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] 
+            set; 
+        }
+
+        [DispId(4)]
+        string LicensePath
+        {
+            [DispId(4), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] 
+            get; 
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] 
+            set; 
+        }
+
+        [DispId(5)]
+        string LicensePassword
+        {
+            [DispId(5), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] 
+            get; 
+            [param: In] [param: MarshalAs(UnmanagedType.BStr)] [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] 
+            set; 
+        }
     }
 }

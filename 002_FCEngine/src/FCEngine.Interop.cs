@@ -574,7 +574,7 @@ namespace FCEngine
 
 		public void Dispose()
 		{
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
 	}
@@ -808,7 +808,7 @@ namespace FCEngine
 
 		public void Dispose()
 		{
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
 	}
@@ -944,7 +944,7 @@ namespace FCEngine
 
 		public void Dispose()
 		{
-			Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
 	}

@@ -11,14 +11,12 @@ namespace FCEngine
     /// <param name="ScannedImage">[in]BSTR ScannedImage</param>
     /// <param name="CancelScanning">[in,out]VARIANT_BOOL* CancelScanning</param>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void DIScanManagerEvents_NewImageEventHandler([In, MarshalAs(UnmanagedType.BStr)] string ScannedImage, [In, Out] ref bool CancelScanning);
 
     /// <summary>
     /// Raised with no arguments, so a handler cannot tell from the call alone why scanning stopped.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void DIScanManagerEvents_ScanStoppedEventHandler();
     
     /// <summary>

@@ -11,6 +11,5 @@ namespace FCEngine
     /// event wiring. ShouldTerminate must stay by ref for cancellation to reach the engine.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void IProcessingEvents_OnProgressEventHandler([In] int ProcessedPercent, [In] [Out] ref bool ShouldTerminate);
 }

@@ -383,6 +383,13 @@ namespace FCEngine
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		private System.Collections.ArrayList m_aEventSinkHelpers;
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		// The interface's events, each through its add_/remove_ method above.
+		event IProcessingEvents_OnProgressEventHandler IProcessingEvents_Event.OnProgress { add { add_OnProgress(value); } remove { remove_OnProgress(value); } }
+		event IProcessingEvents_OnErrorEventHandler IProcessingEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
+		event IProcessingEvents_OnWarningEventHandler IProcessingEvents_Event.OnWarning { add { add_OnWarning(value); } remove { remove_OnWarning(value); } }
+		event IProcessingEvents_OnMessageEventHandler IProcessingEvents_Event.OnMessage { add { add_OnMessage(value); } remove { remove_OnMessage(value); } }
+
 		public void Dispose()
 		{
 			// Calls the base Object.Finalize through reflection, then suppresses the finaliser so

@@ -353,28 +353,24 @@ namespace FCEngine {
     /// Прогресс обработки батча
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnBatchProgressEventHandler([In] [MarshalAs(UnmanagedType.Interface)] IBatch Batch, [In] [MarshalAs(UnmanagedType.I4)] int ProcessedItemsCount, [In] [MarshalAs(UnmanagedType.I4)] int RemainingItemsCount);
     
     /// <summary>
     /// Ошибка обработки батча
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnErrorEventHandler([In] [MarshalAs(UnmanagedType.Interface)] IPage Page, [In] [MarshalAs(UnmanagedType.BStr)] string ErrorMessage, [In] [Out()] ref bool ShouldTerminate);
     
     /// <summary>
     /// Прогресс распознавания страниц
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnPageProgressEventHandler([In] [MarshalAs(UnmanagedType.Interface)] IPage Page, [In] [MarshalAs(UnmanagedType.I4)] int Percentage);
     
     /// <summary>
     /// Обработка ректангла
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnPageRectProcessedEventHandler([In] [MarshalAs(UnmanagedType.Interface)] IPage Page, [In] [MarshalAs(UnmanagedType.I4)] int RecognitionPassNumber, [In] [MarshalAs(UnmanagedType.I4)] int Left, [In] [MarshalAs(UnmanagedType.I4)] int Top, [In] [MarshalAs(UnmanagedType.I4)] int Right, [In] [MarshalAs(UnmanagedType.I4)] int Bottom);
     
     /// <summary>
@@ -383,7 +379,6 @@ namespace FCEngine {
     /// of what COM clients see.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnProcessMessagesEventHandler([In] [Out()] ref bool ShouldTerminate);
     
     /// <summary>
@@ -391,14 +386,12 @@ namespace FCEngine {
     /// forward the call.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnRecognizerTipEventHandler([In] [MarshalAs(UnmanagedType.Interface)] IPage Page, [In] [MarshalAs(UnmanagedType.BStr)] string RecognizerTip);
     
     /// <summary>
     /// Некритичная ошибка
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void IBatchEvents_OnWarningEventHandler([In] [MarshalAs(UnmanagedType.Interface)] IPage Page, [In] [MarshalAs(UnmanagedType.BStr)] string Text, [In] [MarshalAs(UnmanagedType.BStr)] string Title, [In] [MarshalAs(UnmanagedType.I4)] int Type, [In] [Out()] ref int MessageBoxResult);
     
     /// <summary>

@@ -349,7 +349,7 @@ namespace FCEngine
         #region Dispose
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
         #endregion Dispose
@@ -486,7 +486,7 @@ namespace FCEngine
         #region Dispose
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
         #endregion Dispose
@@ -679,7 +679,7 @@ namespace FCEngine
         #region Dispose
         public void Dispose()
         {
-            Finalize();
+            GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
         #endregion Dispose

@@ -70,16 +70,6 @@ namespace FCEngine
 		int Count { [CustomMemberDispId(2)] get; }
 	}
 
-	[ComImport, DefaultMember("Element"), Guid("C000200E-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IFields : IEnumerable
-	{
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
-		new IEnumerator GetEnumerator();
-
-		[CustomMemberDispId(2)]
-		int Count { [CustomMemberDispId(2)] get; }
-	}
-
 	// 필드 정의
 	[ComImport, Guid("C0002018-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IFieldDefinition
@@ -91,50 +81,11 @@ namespace FCEngine
 		IFieldDefinitions Children { [CustomMemberDispId(18)][return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
-	// 필드
-	[ComImport, Guid("C000200D-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IField
-	{
-		[CustomMemberDispId(1)]
-		string Name { [CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.BStr)] get; }
-
-		[CustomMemberDispId(2)]
-		string FullName { [CustomMemberDispId(2)][return: MarshalAs(UnmanagedType.BStr)] get; }
-
-		[CustomMemberDispId(3)]
-		FieldTypeEnum Type { [CustomMemberDispId(3)] get; }
-
-		[CustomMemberDispId(4)]
-		IFieldValue Value { [CustomMemberDispId(4)][return: MarshalAs(UnmanagedType.Interface)] get; }
-
-		[CustomMemberDispId(5)]
-		IFields Children { [CustomMemberDispId(5)][return: MarshalAs(UnmanagedType.Interface)] get; }
-
-		[CustomMemberDispId(7)]
-		IFieldInstances Instances { [CustomMemberDispId(7)][return: MarshalAs(UnmanagedType.Interface)] get; }
-
-		[CustomMemberDispId(15)]
-		IFieldRegions FieldRegions { [CustomMemberDispId(15)][return: MarshalAs(UnmanagedType.Interface)] get; }
-	}
-
 	[ComImport, Guid("C00020E3-0000-4ae2-b6df-b9c873e9b78e"), DefaultMember("Element"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IFieldRegions : IEnumerable
 	{
 		[CustomMemberDispId(4)][return: MarshalAs(UnmanagedType.Interface)]
 		IFieldRegion AddNew([In, MarshalAs(UnmanagedType.Interface)] IPage Page, [In, MarshalAs(UnmanagedType.Interface)] IRegion Region, [In] bool IsModified);
-	}
-
-	[ComImport, Guid("C00020B3-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IFieldsExtractionTrainingBatch
-	{
-		/// <summary>
-		/// The getters have no dispid of their own; they take the id from the property.
-		/// </summary>
-		[CustomMemberDispId(1)]
-		IBatch Batch { [return: MarshalAs(UnmanagedType.Interface)] get; }
-
-		[CustomMemberDispId(2)]
-		IFieldsExtractionTrainer FieldsExtractionTrainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	[ComImport, Guid("C00020B4-0000-4ae2-b6df-b9c873e9b78e"), DefaultMember("Element"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -271,19 +222,6 @@ namespace FCEngine
 	{
 		[CustomMemberDispId(18)]
 		IDataSets DataSets { [CustomMemberDispId(18)][return: MarshalAs(UnmanagedType.Interface)] get; }
-	}
-
-	[ComImport, Guid("C00020CB-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Element")]
-	public interface IDataSets : IEnumerable
-	{
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
-		new IEnumerator GetEnumerator();
-
-		/// <summary>
-		/// The data set is looked up by section name and data set name, and both must match.
-		/// </summary>
-		[CustomMemberDispId(7)][return: MarshalAs(UnmanagedType.Interface)]
-		IDataSet Find([In, MarshalAs(UnmanagedType.BStr)] string SectionName, [In, MarshalAs(UnmanagedType.BStr)] string DataSetName);
 	}
 
 	[ComImport, Guid("C00020CE-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]

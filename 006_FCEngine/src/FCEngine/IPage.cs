@@ -10,7 +10,6 @@ namespace FCEngine
     /// </summary>
     [ComImport]
     [Guid("C000200F-0000-4AE2-B6DF-B9C873E9B78E")]
-    [TypeIdentifier]
     [DefaultMember("Id")]
     public interface IPage
     {

@@ -6,9 +6,8 @@ namespace FCEngine
     /// Lets .NET code subscribe with events; the runtime connects each handler to the
     /// IProcessingEvents sink.
     /// </summary>
-    [ComImport]
-    [TypeIdentifier("c0000000-0000-4ae2-b6df-b9c873e9b78e", "FCEngine.IProcessingEvents_Event")]
-    [ComEventInterface(typeof(IProcessingEvents), typeof(IProcessingEvents))]
+    [ComVisible(false)]
+    [ComEventInterface(typeof(IProcessingEvents), typeof(IProcessingEvents_EventProvider))]
     public interface IProcessingEvents_Event
     {
         /// <summary>

@@ -4,7 +4,6 @@ namespace FCEngine
     using System.Runtime.InteropServices;
 
     [ComImport]
-    [TypeIdentifier]
     [Guid("C0002005-0000-4AE2-B6DF-B9C873E9B78E")]
     public interface ISectionDefinition
     {

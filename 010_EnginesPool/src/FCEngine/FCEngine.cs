@@ -34,32 +34,6 @@ namespace FCEngine
 		IEngine GetEngine();
 		[DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
 		void Unload();
-		[DispId(3)]
-		string CustomerProjectId
-		{
-			[DispId(3), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] 
-			get; 
-			[param: In] [param: MarshalAs(UnmanagedType.BStr)] [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] 
-			set; 
-		}
-
-		[DispId(4)]
-		string LicensePath
-		{
-			[DispId(4), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] 
-			get; 
-			[param: In] [param: MarshalAs(UnmanagedType.BStr)] [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] 
-			set; 
-		}
-
-		[DispId(5)]
-		string LicensePassword
-		{
-			[DispId(5), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] 
-			get; 
-			[param: In] [param: MarshalAs(UnmanagedType.BStr)] [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] 
-			set; 
-		}
 	}
 
 	[ComImport, 
@@ -135,7 +109,6 @@ namespace FCEngine
 	[TypeIdentifier("c0000000-0000-4ae2-b6df-b9c873e9b78e", "FCEngine.RecognitionModeEnum")]
 	public enum RecognitionModeEnum 
 	{
-		RM_Full = 0,
 		RM_ReRecognizeAll = 1,
 	}
 
