@@ -94,12 +94,107 @@ namespace FCEngine
     public interface ITrainingResult { }
     #endregion
 
-    #region Interfaces that the samples call
-    public interface IDataSet { }
-    public interface ISectionDefinitions { }
-    public interface IClassificationTrainingBatch { }
-    public interface IPageClass { }
-    public interface ITrainingResults { }
-    public interface IPredefinedLanguages { }
+    #region Interfaces that the samples call, with the members they call
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IDataSet
+    {
+        [DispId(5)]
+        IDataSetTableRecords TableRecords { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface ISectionDefinitions : IEnumerable
+    {
+        [DispId(1)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        new IEnumerator GetEnumerator();
+
+        [DispId(0), System.Runtime.CompilerServices.IndexerName("Element")]
+        ISectionDefinition this[[In] int Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(2)]
+        int Count { get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface INlpModels
+    {
+        [DispId(1)]
+        ISegmentationModelHandler SegmentationModelHandler { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(2)]
+        IExtractionModels ExtractionModels { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface ISegmentationModelHandler
+    {
+        [DispId(1)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ISegmentationModel AddNewSegmentationModel([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Interface)] ILanguage Language);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface ISegmentationModel
+    {
+        [DispId(5)]
+        IFieldDefinitionsCollection ResultFields { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IExtractionModels
+    {
+        [DispId(1)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IExtractionModel AddNew([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Interface)] IFieldDefinition Source, [In, MarshalAs(UnmanagedType.Interface)] ILanguage Language);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IClassificationTrainingBatch
+    {
+        [DispId(1)]
+        IBatch AsBatch { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(2)]
+        IPageClasses Classes { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(3)]
+        IClassificationTrainer ClassificationTrainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IPageClass
+    {
+        [DispId(1)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(2)]
+        IPageClassLinks LinksToSections { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IPageClassLinks
+    {
+        [DispId(1)]
+        void AddNew([In, MarshalAs(UnmanagedType.Interface)] ISectionDefinition Section, [In] PageRoleEnum PageRole, [In, MarshalAs(UnmanagedType.Interface)] IDataSetTableRecord Record);
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface ITrainingResults
+    {
+        [DispId(1)]
+        ITrainingResult CurrentResults { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(2)]
+        ITrainingResult CandidateResults { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface IPredefinedLanguages
+    {
+        [DispId(1)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ILanguage FindLanguage([In, MarshalAs(UnmanagedType.BStr)] string InternalName);
+    }
     #endregion
 }

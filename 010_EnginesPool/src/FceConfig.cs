@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Microsoft.Win32;
 
-internal class FceConfig
+public class FceConfig
 {
     public const string DllPath = @"FCEngine.dll";
 

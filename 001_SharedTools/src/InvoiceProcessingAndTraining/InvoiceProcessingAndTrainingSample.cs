@@ -71,7 +71,7 @@ namespace InvoiceProcessingAndTraining
             PrintRecognitionSummary(workingBatch);
 
             // The sample works with the first document definition and the first section only.
-            IDocumentDefinition workingDocDefinition = this.project.DocumentDefinitions.Element[0];
+            IDocumentDefinition workingDocDefinition = this.project.DocumentDefinitions[0];
             var vendorRecords = FieldHelper.GetVendorRecordsFromFile(Path.Combine(samplesFolder, VendorsFilePath));
 
             // Records must be in the Vendors data set before recognizing again, or the vendor
@@ -84,12 +84,12 @@ namespace InvoiceProcessingAndTraining
             PrintRecognitionSummary(workingBatch);
 
             // Looks up the vendor record added from Vendors.json; if the lookup finds nothing,
-            // taking Element[0] fails.
-            var documentRecord = workingDocDefinition.DataSets.Find("", "Vendors").TableRecords.LookUp("Sol La Si Hotel").Element[0];
+            // taking the first record fails.
+            var documentRecord = workingDocDefinition.DataSets.Find("", "Vendors").TableRecords.LookUp("Sol La Si Hotel")[0];
 
             // The training batch is tied to this vendor record, so training only affects invoices
             // matched to that vendor.
-            IFieldsExtractionTrainingBatch fieldExtractorTrainingBatch = engineTools.GetOrCreateFieldExtractionTrainingBatch(project, workingDocDefinition.Sections.Element[0], documentRecord);
+            IFieldsExtractionTrainingBatch fieldExtractorTrainingBatch = engineTools.GetOrCreateFieldExtractionTrainingBatch(project, workingDocDefinition.Sections[0], documentRecord);
 
             RecognizeImagesForTraining(fieldExtractorTrainingBatch);
 
@@ -128,7 +128,7 @@ namespace InvoiceProcessingAndTraining
                     {
                         // Every property name must match a field of the Vendors table; values that
                         // are not strings are written as null.
-                        tableRecord.Field[property.Name] = property.GetValue(data) as string;
+                        tableRecord[property.Name] = property.GetValue(data) as string;
                     }
                 }
                 // Records are committed before check-in so the new rows are kept with the
@@ -191,9 +191,9 @@ namespace InvoiceProcessingAndTraining
             }
 
             // Create an Advanced Document Recognition project using ProjectHelper class
-            // Create a new project with Hotel project type(enum InvoiceProjectTypeEnum)
+            // Create a new project of the European Union invoice type (InvoiceProjectTypeEnum names no type for hotels)
             string projectDirectory = Path.Combine(this.samplesFolder, Path.Combine(WorkingDirectory, "InvoiceProject"));
-            this.project = ProjectHelper.CreateInvoiceProject(this.engineTools.Engine, projectDirectory, InvoiceProjectTypeEnum.ProjectType_Hotel);
+            this.project = ProjectHelper.CreateInvoiceProject(this.engineTools.Engine, projectDirectory, InvoiceProjectTypeEnum.IPT_EuropeanUnion);
         }
 
 

@@ -132,12 +132,12 @@ namespace Classification
                 // testing.
                 if (countDocumentsForTraining != 0)
                 {
-                    document.TrainingState = DocumentTrainingStateEnum.DTS_DOCUMENT_FOR_TRAINING;
+                    document.TrainingState = DocumentTrainingStateEnum.DTS_ForTraining;
                     --countDocumentsForTraining;
                 }
                 else
                 {
-                    document.TrainingState = DocumentTrainingStateEnum.DTS_DOCUMENT_FOR_TESTING;
+                    document.TrainingState = DocumentTrainingStateEnum.DTS_ForTesting;
                 }
             }
         }
@@ -165,7 +165,7 @@ namespace Classification
             System.Console.WriteLine($"Creating the class \"{variant.Name}\"...");
             IPageClass pageClass = pageClasses.AddNew(variant.Name);
             // The class is linked as the first page of the section, with the variant's record.
-            pageClass.LinksToSections.AddNew(sectionDefinitionToLink, PageRoleEnum.PR_FIRST, variant.Record);
+            pageClass.LinksToSections.AddNew(sectionDefinitionToLink, PageRoleEnum.PR_FirstPage, variant.Record);
             return pageClass;
         }
 

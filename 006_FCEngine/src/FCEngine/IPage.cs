@@ -38,6 +38,15 @@ namespace FCEngine
             get;
         }
 
+        [DispId(12)]
+        string OriginalImagePath
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(12)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
         /// <summary>
         /// IsModified is passed to the engine with the field's new regions; both interfaces are
         /// marshalled as COM pointers.

@@ -151,9 +151,12 @@ namespace SharedTools
             document.Open(true);
             Console.WriteLine("Checking document \"" + document.Title + "\"");
 
-            // This early return skips Close, leaving the document open.
+            // The document is closed before the early return, so it is not left open.
             if (document.Sections == null)
+            {
+                document.Close(true);
                 return 0;
+            }
 
             foreach (IField section in document.Sections)
             {

@@ -45,17 +45,17 @@ namespace Hello
             Console.WriteLine("Recognizing...");
             // Full recognition of everything added to the batch; it must run while the batch is
             // open, hence Close only after it.
-            batch.Recognize(null, RecognitionModeEnum.rmFull, null);
+            batch.Recognize(null, RecognitionModeEnum.RM_Full, null);
 
             batch.Close();
 
-            IExportParams exportParams = engineTools.Engine.CreateExportParams(ExportDestinationTypeEnum.edtFile);
+            IExportParams exportParams = engineTools.Engine.CreateExportParams(ExportDestinationTypeEnum.EDT_File);
 
             IFileExportParams fileExportParams = exportParams.FileExportParams;
             // Export goes under the samples folder, inside the working directory that is cleared
             // on each start.
             fileExportParams.RootPath = Path.Combine(samplesFolder, ExportOutputLocation);
-            fileExportParams.FileFormat = FileExportFormatEnum.fefXML;
+            fileExportParams.FileFormat = FileExportFormatEnum.FEF_XML;
 
             // A null first argument is passed instead of a batch selection, with the export
             // parameters built above.
@@ -64,12 +64,11 @@ namespace Hello
 
         private void PrepareProject()
         {
-            // WorkingDirectory is relative to the current directory here, while the copy below is
-            // made under the samples folder, so this check and the copy can refer to different
-            // places.
-            if (Directory.Exists(WorkingDirectory))
+            // The working directory under the samples folder, where the copy below is made, is
+            // cleared so each run starts from a fresh copy.
+            if (Directory.Exists(Path.Combine(samplesFolder, WorkingDirectory)))
             {
-                Directory.Delete(WorkingDirectory, true);
+                Directory.Delete(Path.Combine(samplesFolder, WorkingDirectory), true);
             }
 
             var originalFolderPath = Path.Combine(samplesFolder, ProjectSourceLocation);

@@ -97,17 +97,17 @@ namespace LineItems.Training
             {
                 // These types share the string form; anything not listed prints as empty and is
                 // skipped by the caller.
-                case FieldTypeEnum.kBoolField:
-                case FieldTypeEnum.kIntegerField:
-                case FieldTypeEnum.kTextField:
+                case FieldTypeEnum.FT_Checkmark:
+                case FieldTypeEnum.FT_NumberField:
+                case FieldTypeEnum.FT_TextField:
                     {
                         return field.Value.AsString;
                     }
-                case FieldTypeEnum.kDateTimeField:
+                case FieldTypeEnum.FT_DateTimeField:
                     {
                         return field.Value.AsDateTime.ToString();
                     }
-                case FieldTypeEnum.kTableField:
+                case FieldTypeEnum.FT_Table:
                     {
                         return field.Value.AsString;
                     }
