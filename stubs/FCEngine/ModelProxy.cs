@@ -103,7 +103,7 @@ namespace FCEngine
             if( method.IsSpecialName && ( prefix == "get" || prefix == "set" ) ) {
                 bool isIndexer = method.GetParameters().Length > ( prefix == "set" ? 1 : 0 );
                 PropertyInfo property = isIndexer
-                    ? modelType.GetProperties().FirstOrDefault( p => p.GetIndexParameters().Length > 0
+                    ? modelType.GetProperties().OrderBy( p => p.DeclaringType == modelType ? 0 : 1 ).FirstOrDefault( p => p.GetIndexParameters().Length > 0
                         && p.GetIndexParameters()[0].ParameterType == method.GetParameters()[0].ParameterType )
                     : modelType.GetProperty( member );
                 if( property == null ) {
