@@ -58,7 +58,7 @@ namespace FCEngine
 
         public bool CanCastTo( Type fromType, object o )
         {
-            return fromType.IsInterface || fromType.IsInstanceOfType( model );
+            return fromType.IsInterface && fromType.Namespace == typeof( ModelProxy ).Namespace || fromType.IsInstanceOfType( model );
         }
 
         public override IMessage Invoke( IMessage message )
@@ -86,7 +86,7 @@ namespace FCEngine
             string name = method.Name;
             Type modelType = model.GetType();
             if( name == "GetEnumerator" ) {
-                return ( (IEnumerable)model ).GetEnumerator();
+                return ( (System.Collections.IEnumerable)model ).GetEnumerator();
             }
             int underscore = name.IndexOf( '_' );
             string prefix = underscore > 0 ? name.Substring( 0, underscore ) : "";

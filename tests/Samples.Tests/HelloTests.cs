@@ -9,15 +9,13 @@ namespace Samples.Tests
 {
     public class HelloTests
     {
-        public static readonly string SamplesFolder = Path.GetFullPath( Path.Combine( Sample.Bin, "..", "Samples" ) );
-
         [Fact]
         public void HelloExportsTheValuesOfEachImageAndRunsAgain()
         {
             Sample.Run( "Hello" );
             string output = Sample.Run( "Hello" );
             Assert.Equal( "Opening the batch...\nAdding images to process...\nRecognizing...\n", output.Replace( "\r", "" ) );
-            string[] files = Directory.GetFiles( Path.Combine( SamplesFolder, "C#", "Hello", "WorkingDir", "Export" ), "*.xml" );
+            string[] files = Directory.GetFiles( Path.Combine( Sample.SamplesFolder, "C#", "Hello", "WorkingDir", "Export" ), "*.xml" );
             var numbers = files.Select( f => XDocument.Load( f ).Root.Elements( "Field" )
                 .ToDictionary( e => (string)e.Attribute( "Name" ), e => e.Value ) ).ToList();
             Assert.Equal( new[] { "10-2041", "10-2042", "10-2043" }, numbers.Select( n => n["Invoice\\InvoiceNumber"] ).OrderBy( n => n ) );

@@ -1,7 +1,7 @@
 // Stand-in model (see ModelProxy): the engine's enumerator over a collection of model objects.
 namespace FCEngine.StandIn
 {
-    public class Enumerator
+    public class Enumerator : System.Collections.IEnumerator
     {
         readonly System.Collections.IEnumerator items;
 

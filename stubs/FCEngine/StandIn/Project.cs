@@ -25,10 +25,12 @@ namespace FCEngine.StandIn
         [JsonIgnore] public Batches Batches { get; private set; }
         public Items<DocumentDefinition> DocumentDefinitions { get; } = new DocumentDefinitions();
         public Items<BatchType> BatchTypes { get; } = new BatchTypes();
+        [JsonIgnore] public FieldsExtractionTrainingBatches FieldsExtractionTrainingBatches { get; private set; }
 
         public Project()
         {
             Batches = new Batches( this );
+            FieldsExtractionTrainingBatches = new FieldsExtractionTrainingBatches( this );
         }
 
         internal int NextBatchId() { return ++lastBatchId; }

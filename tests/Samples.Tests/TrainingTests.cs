@@ -1,0 +1,30 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Samples.Tests
+{
+    public class TrainingTests
+    {
+        [Fact]
+        public void FieldExtractionTrainingFindsMoreFieldsAfterTraining()
+        {
+            int[] counts = Sample.Numbers( Sample.Run( "FieldExtractionTraining" ), @"Found (\d+) field\(s\)\." );
+            Assert.Equal( 6, counts.Length );
+            Assert.Equal( new[] { 0, 1, 1 }, counts.Take( 3 ).OrderBy( c => c ) );
+            Assert.Equal( new[] { 4, 4, 4 }, counts.Skip( 3 ) );
+        }
+
+        [Fact]
+        public void FeedbackForNoTrainingBatchIsReported()
+        {
+            string output = Sample.RunOnCopy( "FieldExtractionTraining", samples => {
+                string feedback = Path.Combine( samples, "SampleData", "FieldExtractionTraining", "WinWill_feedback.json" );
+                File.WriteAllText( feedback, File.ReadAllText( feedback ).Replace( "\"BatchId\": 3", "\"BatchId\": 9" ) );
+            } );
+            Assert.Contains( "not present in the dictionary", output );
+            Assert.DoesNotContain( "Unhandled", output );
+            Assert.Equal( 3, Sample.Numbers( output, @"Found (\d+) field\(s\)\." ).Length );
+        }
+    }
+}
