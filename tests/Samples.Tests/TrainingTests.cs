@@ -26,5 +26,23 @@ namespace Samples.Tests
             Assert.DoesNotContain( "Unhandled", output );
             Assert.Equal( 3, Sample.Numbers( output, @"Found (\d+) field\(s\)\." ).Length );
         }
+    
+        [Fact]
+        public void InvoiceCountsGrowAfterVendorRecordsAndAfterTraining()
+        {
+            Assert.Equal( new[] { 1, 7, 9 }, Sample.Numbers( Sample.Run( "InvoiceProcessingAndTraining" ), @"Found fields count: (\d+)" ) );
+        }
+
+        [Fact]
+        public void InvoiceVendorMissingFromTheRecordsIsReported()
+        {
+            string output = Sample.RunOnCopy( "InvoiceProcessingAndTraining", samples => {
+                string vendors = Path.Combine( samples, "SampleData", "InvoiceProcessingAndTraining", "Vendors.json" );
+                File.WriteAllText( vendors, File.ReadAllText( vendors ).Replace( "Sol La Si Hotel", "Sol Y Mar" ) );
+            } );
+            Assert.Equal( new[] { 1, 1 }, Sample.Numbers( output, @"Found fields count: (\d+)" ) );
+            Assert.Contains( "out of range", output );
+            Assert.DoesNotContain( "Unhandled", output );
+        }
     }
 }

@@ -2,6 +2,7 @@
 // as text: each line "Label: value" is one block, line n of a page at Top = n*100, Bottom = Top+100,
 // Left 0, Right 1000. Recognition finds a field on a line whose label names it (FieldDefinition.Matches)
 // and takes the text after the colon; a table's row starts anew at each label of its first column.
+// A field linked to a data set column takes the value of the record one of whose values stands on a line.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -132,7 +133,16 @@ namespace FCEngine.StandIn
             foreach( SectionDefinition section in definition.Sections ) {
                 var sectionField = new Field( section.Name, section.Name, FieldTypeEnum.FT_Group, null );
                 foreach( FieldDefinition fieldDefinition in section.Fields ) {
-                    sectionField.Children.Add( Field.Recognize( fieldDefinition, sectionField.FullName, lines ) );
+                    Field field = Field.Recognize( fieldDefinition, sectionField.FullName, lines );
+                    if( field.Value == null && fieldDefinition.DataSet != null ) {
+                        DataSet dataSet = definition.DataSets.Find( "", fieldDefinition.DataSet ) ?? definition.DataSets.Find( section.Name, fieldDefinition.DataSet );
+                        DataSetTableRecord record = dataSet?.TableRecords.FirstOrDefault( r => r.Values.Any( v => !string.IsNullOrEmpty( v )
+                            && lines.Any( l => string.Equals( l.Value, v, StringComparison.OrdinalIgnoreCase ) ) ) );
+                        if( !string.IsNullOrEmpty( record?[fieldDefinition.Column] ) ) {
+                            field.Value = new FieldValue( record[fieldDefinition.Column] );
+                        }
+                    }
+                    sectionField.Children.Add( field );
                 }
                 Sections.Add( sectionField );
             }

@@ -108,6 +108,9 @@ namespace FCEngine.StandIn
         public string Name { get; set; }
         public FieldTypeEnum Type { get; set; } = FieldTypeEnum.FT_TextField;
         public Items<FieldDefinition> Children { get; } = new Items<FieldDefinition>();
+        /// <summary>A field linked to a column of a data set takes its value from the record that the document names.</summary>
+        public string DataSet { get; set; }
+        public string Column { get; set; }
         /// <summary>The labels training taught for this field, beside its own name.</summary>
         public Items<string> Labels { get; } = new Items<string>();
 
