@@ -44,5 +44,17 @@ namespace Samples.Tests
             Assert.Contains( "out of range", output );
             Assert.DoesNotContain( "Unhandled", output );
         }
+    
+        [Fact]
+        public void LineItemsShowTheColumnsThatTrainingTaught()
+        {
+            string[] printouts = Sample.Run( "LineItemsTraining" ).Replace( "\r", "" ).Split( new[] { "Line item fields:" }, System.StringSplitOptions.None );
+            Assert.Equal( 3, printouts.Length );
+            string row = "-----------------------\nDescription:Washers 8mm\n";
+            Assert.Contains( row + "Amount:10.00\n", printouts[1] );
+            Assert.DoesNotContain( "Quantity:", printouts[1] );
+            Assert.Contains( row + "Quantity:200\nUnitPrice:0.05\nAmount:10.00\n", printouts[2] );
+            Assert.Contains( "Description:Hex nuts M8\nQuantity:150\nUnitPrice:0.08\nAmount:12.00", printouts[2] );
+        }
     }
 }

@@ -134,7 +134,7 @@ namespace FCEngine.StandIn
                 var sectionField = new Field( section.Name, section.Name, FieldTypeEnum.FT_Group, null );
                 foreach( FieldDefinition fieldDefinition in section.Fields ) {
                     Field field = Field.Recognize( fieldDefinition, sectionField.FullName, lines );
-                    if( field.Value == null && fieldDefinition.DataSet != null ) {
+                    if( field.Value?.AsString == "" && fieldDefinition.DataSet != null ) {
                         DataSet dataSet = definition.DataSets.Find( "", fieldDefinition.DataSet ) ?? definition.DataSets.Find( section.Name, fieldDefinition.DataSet );
                         DataSetTableRecord record = dataSet?.TableRecords.FirstOrDefault( r => r.Values.Any( v => !string.IsNullOrEmpty( v )
                             && lines.Any( l => string.Equals( l.Value, v, StringComparison.OrdinalIgnoreCase ) ) ) );
@@ -234,7 +234,7 @@ namespace FCEngine.StandIn
                 }
             } else {
                 Line line = lines.FirstOrDefault( l => definition.Matches( l.Label ) );
-                field.Value = line == null ? null : new FieldValue( line.Value );
+                field.Value = new FieldValue( line == null ? "" : line.Value );
             }
             return field;
         }
@@ -251,7 +251,7 @@ namespace FCEngine.StandIn
         {
             var row = new Field( table.Name, table.FullName, table.Type, table.Definition );
             foreach( FieldDefinition column in table.Definition.Children ) {
-                row.Children.Add( new Field( column.Name, table.FullName + "\\" + column.Name, column.Type, column ) );
+                row.Children.Add( new Field( column.Name, table.FullName + "\\" + column.Name, column.Type, column ) { Value = new FieldValue( "" ) } );
             }
             Insert( index < 0 ? Count : index, row );
             return row;
