@@ -56,5 +56,22 @@ namespace Samples.Tests
             Assert.Contains( row + "Quantity:200\nUnitPrice:0.05\nAmount:10.00\n", printouts[2] );
             Assert.Contains( "Description:Hex nuts M8\nQuantity:150\nUnitPrice:0.08\nAmount:12.00", printouts[2] );
         }
+    
+        [Fact]
+        public void NlpTrainingFindsTheSegmentsAndResultsOfTheWorkingLease()
+        {
+            Assert.Equal( new[] { 8 }, Sample.Numbers( Sample.Run( "NlpTraining" ), @"Found fields count: (\d+)" ) );
+        }
+
+        [Fact]
+        public void NlpModelWithAMissingResultFieldMakesTheDefinitionInvalid()
+        {
+            string output = Sample.RunOnCopy( "NlpTraining", samples => {
+                string project = Path.Combine( samples, "SampleProjects", "NlpTraining", "OriginalLeaseNLP", "OriginalLeaseNLP.fcproj" );
+                File.WriteAllText( project, File.ReadAllText( project ).Replace( "\"RentBSeg\"", "\"RentB\"" ) );
+            } );
+            Assert.Contains( "The document definition is invalid.", output );
+            Assert.DoesNotContain( "Found fields count", output );
+        }
     }
 }

@@ -61,26 +61,27 @@ namespace SharedTools
         /// </summary>
         public int[] AddImagesToOpenBatch(IBatch batch, string[] imagePaths)
         {
-            IImageGroupingParams groupingParams = Engine.CreateImageGroupingParams();
-            groupingParams.GroupingRule = PagesGroupingEnum.PG_GroupPagesByOriginFile;
-            return AddImagesToOpenBatch(batch, imagePaths, groupingParams);
+            return AddImagesToOpenBatch(batch, imagePaths, -1);
         }
 
         /// <summary>
-        /// All the files become the pages of one document.
+        /// All the files become the pages of one document: the first file's, which the others join.
         /// </summary>
         public void AddImagesAsOneDocument(IBatch batch, string[] imagePaths)
         {
-            IImageGroupingParams groupingParams = Engine.CreateImageGroupingParams();
-            groupingParams.GroupingRule = PagesGroupingEnum.PG_GroupPagesByPagesCount;
-            groupingParams.PagesCount = imagePaths.Length;
             batch.Open();
-            AddImagesToOpenBatch(batch, imagePaths, groupingParams);
+            int documentId = AddImagesToOpenBatch(batch, imagePaths.Take(1), -1)[0];
+            AddImagesToOpenBatch(batch, imagePaths.Skip(1), documentId);
             batch.Close();
         }
 
-        private int[] AddImagesToOpenBatch(IBatch batch, string[] imagePaths, IImageGroupingParams groupingParams)
+        /// <summary>
+        /// Adds each file as a document of its own, or, given a document id, to that document.
+        /// </summary>
+        private int[] AddImagesToOpenBatch(IBatch batch, IEnumerable<string> imagePaths, int documentId)
         {
+            IImageGroupingParams groupingParams = Engine.CreateImageGroupingParams();
+            groupingParams.GroupingRule = PagesGroupingEnum.PG_GroupPagesByOriginFile;
             IStringsCollection files = Engine.CreateStringsCollection();
             foreach (string imagePath in imagePaths)
             {
@@ -88,7 +89,7 @@ namespace SharedTools
             }
 
             IIntsCollection documentIds = Engine.CreateIntsCollection();
-            batch.AddImages(files, -1, null, groupingParams, null, documentIds);
+            batch.AddImages(files, documentId, null, groupingParams, null, documentIds);
             var result = new int[documentIds.Count];
             for (int i = 0; i < result.Length; i++)
             {

@@ -1,5 +1,5 @@
 // Stand-in model (see ModelProxy) of batches, documents, pages and fields. An image is a file read
-// as text: each line "Label: value" is one block, line n of a page at Top = n*100, Bottom = Top+100,
+// as text (a form feed starts a new page): each line "Label: value" is one block, line n of a page at Top = n*100, Bottom = Top+100,
 // Left 0, Right 1000. Recognition finds a field on a line whose label names it (FieldDefinition.Matches)
 // and takes the text after the colon; a table's row starts anew at each label of its first column.
 // A field linked to a data set column takes the value of the record one of whose values stands on a line.
@@ -38,16 +38,38 @@ namespace FCEngine.StandIn
 
         public void AddImage( string path )
         {
-            AddDocument( new[] { Page.Read( path, File.ReadAllText( path ) ) } );
+            AddDocument( Page.Read( path, File.ReadAllText( path ) ) );
         }
 
-        /// <summary>The files as documents: one each, or PagesCount pages each; their ids go to documentIds.</summary>
+        /// <summary>
+        /// The files' pages as documents, grouped by origin file, by PagesCount pages or one page
+        /// each; or, given a document id, all of them joining that document. New ids go to documentIds.
+        /// </summary>
         public void AddImages( Items<string> files, int documentId, object loadingParams, ImageGroupingParams grouping, object passwords, Items<int> documentIds )
         {
-            int pagesPerDocument = grouping != null && grouping.GroupingRule == PagesGroupingEnum.PG_GroupPagesByPagesCount ? grouping.PagesCount : 1;
-            for( int first = 0; first < files.Count; first += pagesPerDocument ) {
-                Document document = AddDocument( files.Skip( first ).Take( pagesPerDocument ).Select( f => Page.Read( f, File.ReadAllText( f ) ) ) );
-                documentIds?.Add( document.Id );
+            List<Page>[] byFile = files.Select( f => Page.Read( f, File.ReadAllText( f ) ) ).ToArray();
+            if( documentId >= 0 ) {
+                Document document = Documents.FindById( documentId );
+                document.Pages.AddRange( byFile.SelectMany( p => p ) );
+                document.NumberPages();
+                return;
+            }
+            IEnumerable<IEnumerable<Page>> groups;
+            switch( grouping?.GroupingRule ) {
+                case PagesGroupingEnum.PG_GroupPagesByOriginFile:
+                    groups = byFile;
+                    break;
+                case PagesGroupingEnum.PG_GroupPagesByPagesCount:
+                    List<Page> pages = byFile.SelectMany( p => p ).ToList();
+                    groups = Enumerable.Range( 0, ( pages.Count + grouping.PagesCount - 1 ) / grouping.PagesCount )
+                        .Select( i => pages.Skip( i * grouping.PagesCount ).Take( grouping.PagesCount ) );
+                    break;
+                default:
+                    groups = byFile.SelectMany( p => p ).Select( p => new[] { p } );
+                    break;
+            }
+            foreach( IEnumerable<Page> group in groups ) {
+                documentIds?.Add( AddDocument( group ).Id );
             }
         }
 
@@ -60,16 +82,14 @@ namespace FCEngine.StandIn
                 bytes.AddRange( data.Take( read ) );
             }
             stream.Close();
-            AddDocument( new[] { Page.Read( null, Encoding.UTF8.GetString( bytes.ToArray() ) ) } );
+            AddDocument( Page.Read( null, Encoding.UTF8.GetString( bytes.ToArray() ) ) );
         }
 
         Document AddDocument( IEnumerable<Page> pages )
         {
             var document = new Document( this, ++lastDocumentId );
             document.Pages.AddRange( pages );
-            for( int i = 0; i < document.Pages.Count; i++ ) {
-                document.Pages[i].Index = i;
-            }
+            document.NumberPages();
             Documents.Add( document );
             return document;
         }
@@ -94,7 +114,7 @@ namespace FCEngine.StandIn
                         .Select( f => new XElement( "Field", new XAttribute( "Name", f.FullName ), f.Value.AsString ) ) );
                 xml.Save( fileParams.FilePath( root, this, document, ".xml" ) );
                 if( fileParams.ExportOriginalImages ) {
-                    File.WriteAllText( fileParams.FilePath( root, this, document, ".tif" ), document.Pages[0].Content );
+                    File.WriteAllText( fileParams.FilePath( root, this, document, ".tif" ), string.Join( "\f", document.Pages.Select( p => p.Content ) ) );
                 }
             }
         }
@@ -124,6 +144,13 @@ namespace FCEngine.StandIn
 
         public void Open( bool writeAccess ) { IsOpen = true; }
         public void Close( bool saveChanges ) { IsOpen = false; }
+
+        internal void NumberPages()
+        {
+            for( int i = 0; i < Pages.Count; i++ ) {
+                Pages[i].Index = i;
+            }
+        }
 
         internal void Recognize( DocumentDefinition definition )
         {
@@ -159,17 +186,20 @@ namespace FCEngine.StandIn
 
     public class Page
     {
-        public static Page Read( string path, string content )
+        /// <summary>The pages of an image file; a form feed starts a new page.</summary>
+        public static List<Page> Read( string path, string content )
         {
-            var page = new Page { OriginalImagePath = path, Content = content };
-            string[] lines = content.Replace( "\r", "" ).Split( '\n' );
-            for( int n = 0; n < lines.Length; n++ ) {
-                int colon = lines[n].IndexOf( ':' );
-                page.Lines.Add( new Line { Page = page, Top = n * 100,
-                    Label = colon < 0 ? null : lines[n].Substring( 0, colon ).Trim(),
-                    Value = ( colon < 0 ? lines[n] : lines[n].Substring( colon + 1 ) ).Trim() } );
-            }
-            return page;
+            return content.Split( '\f' ).Select( text => {
+                var page = new Page { OriginalImagePath = path, Content = text };
+                string[] lines = text.Replace( "\r", "" ).Split( '\n' );
+                for( int n = 0; n < lines.Length; n++ ) {
+                    int colon = lines[n].IndexOf( ':' );
+                    page.Lines.Add( new Line { Page = page, Top = n * 100,
+                        Label = colon < 0 ? null : lines[n].Substring( 0, colon ).Trim(),
+                        Value = ( colon < 0 ? lines[n] : lines[n].Substring( colon + 1 ) ).Trim() } );
+                }
+                return page;
+            } ).ToList();
         }
 
         public int Id { get { return Index + 1; } }

@@ -87,6 +87,7 @@ namespace FCEngine.StandIn
         public Items<SectionDefinition> Sections { get; } = new Items<SectionDefinition>();
         public DataSets DataSets { get; } = new DataSets();
         [JsonIgnore] public bool IsCheckedOut { get; set; }
+        [JsonIgnore] public bool IsValid { get { return Sections.All( s => s.NlpModels.IsValid ); } }
 
         internal void Attach()
         {
@@ -101,6 +102,7 @@ namespace FCEngine.StandIn
         public string Name { get; set; }
         public Items<FieldDefinition> Fields { get; } = new Items<FieldDefinition>();
         [JsonIgnore] public DocumentDefinition DocumentDefinition { get; set; }
+        [JsonIgnore] public NlpModels NlpModels { get; } = new NlpModels();
     }
 
     public class FieldDefinition
