@@ -73,5 +73,18 @@ namespace Samples.Tests
             Assert.Contains( "The document definition is invalid.", output );
             Assert.DoesNotContain( "Found fields count", output );
         }
+    
+        [Fact]
+        public void ClassificationSortsEachWorkingImageIntoTheFolderOfItsClass()
+        {
+            string output = Sample.Run( "Classification" );
+            Assert.Contains( "Progress: 100%", output );
+            Assert.Contains( "Sorting progress: 100%", output );
+            string workingDir = Path.Combine( Sample.SamplesFolder, "C#", "Classification", "WorkingDir" );
+            foreach( string variant in new[] { "Invoice", "PurchaseOrder", "Receipt" } ) {
+                Assert.Equal( new[] { variant + "_11.tif", variant + "_12.tif" },
+                    Directory.GetFiles( Path.Combine( workingDir, "Form_" + variant ) ).Select( Path.GetFileName ).OrderBy( n => n ) );
+            }
+        }
     }
 }

@@ -97,9 +97,39 @@ namespace FCEngine.StandIn
         /// <summary>Applies the first document definition to each document and finds its fields.</summary>
         public void Recognize( Items<int> documentIds, RecognitionModeEnum mode, object sections )
         {
-            foreach( Document document in Documents.Where( d => documentIds == null || documentIds.Contains( d.Id ) ) ) {
-                document.Recognize( Project.DocumentDefinitions[0] );
+            List<Document> documents = Documents.Where( d => documentIds == null || documentIds.Contains( d.Id ) ).ToList();
+            ClassificationTrainingBatch classifier = Type != null && Type.Params.UseClassifier ? Type.Params.ClassificationBatch : null;
+            if( classifier != null ) {
+                documents = Classify( documents, classifier );
             }
+            foreach( Document document in documents ) {
+                document.Recognize( Project.DocumentDefinitions[0] );
+                PageClassLink link = document.PageClass?.LinksToSections.FirstOrDefault();
+                Field variantId = link == null ? null : document.Sections.Where( s => s.Name == link.Section.Name )
+                    .SelectMany( s => s.Children ).FirstOrDefault( f => f.Name == "VariantId" );
+                if( variantId != null ) {
+                    variantId.Value = new FieldValue( link.Record?["VariantId"] ?? "" );
+                }
+            }
+        }
+
+        /// <summary>Regroups the documents' pages: a page whose class is linked as a first page starts a document.</summary>
+        List<Document> Classify( List<Document> documents, ClassificationTrainingBatch classifier )
+        {
+            var classified = new List<Document>();
+            foreach( Page page in documents.SelectMany( d => d.Pages ).ToList() ) {
+                PageClass pageClass = classifier.Classify( page );
+                if( classified.Count == 0 || pageClass != null && pageClass.LinksToSections.Any( l => l.PageRole == PageRoleEnum.PR_FirstPage ) ) {
+                    classified.Add( new Document( this, ++lastDocumentId ) { PageClass = pageClass } );
+                }
+                classified.Last().Pages.Add( page );
+            }
+            foreach( Document document in classified ) {
+                document.NumberPages();
+            }
+            Documents.RemoveAll( documents.Contains );
+            Documents.AddRange( classified );
+            return classified;
         }
 
         /// <summary>One XML file per document under the root (where none is set, Export beside the project).</summary>
@@ -141,6 +171,12 @@ namespace FCEngine.StandIn
         public Items<Field> Sections { get; private set; }
         public DocumentDefinition DocumentDefinition { get; private set; }
         public bool IsOpen { get; private set; }
+        internal PageClass PageClass { get; set; }
+
+        ClassificationTrainingDocument classificationTrainingDocument;
+        public ClassificationTrainingDocument AsClassificationTrainingDocument {
+            get { return classificationTrainingDocument ?? ( classificationTrainingDocument = new ClassificationTrainingDocument( this ) ); }
+        }
 
         public void Open( bool writeAccess ) { IsOpen = true; }
         public void Close( bool saveChanges ) { IsOpen = false; }

@@ -26,12 +26,16 @@ namespace FCEngine.StandIn
         public Items<DocumentDefinition> DocumentDefinitions { get; } = new DocumentDefinitions();
         public Items<BatchType> BatchTypes { get; } = new BatchTypes();
         [JsonIgnore] public FieldsExtractionTrainingBatches FieldsExtractionTrainingBatches { get; private set; }
+        [JsonIgnore] public ClassificationTrainingBatches ClassificationTrainingBatches { get; private set; }
 
         public Project()
         {
             Batches = new Batches( this );
             FieldsExtractionTrainingBatches = new FieldsExtractionTrainingBatches( this );
+            ClassificationTrainingBatches = new ClassificationTrainingBatches( this );
         }
+
+        public BatchTypeParams CreateBatchTypeParams() { return new BatchTypeParams(); }
 
         internal int NextBatchId() { return ++lastBatchId; }
 
@@ -68,10 +72,17 @@ namespace FCEngine.StandIn
     public class BatchType
     {
         public string Name { get; set; }
+        [JsonIgnore] public BatchTypeParams Params { get; set; } = new BatchTypeParams();
     }
 
     public class BatchTypes : Items<BatchType>
     {
+        public BatchType AddNew( string name, BatchTypeParams batchTypeParams )
+        {
+            var batchType = new BatchType { Name = name, Params = batchTypeParams };
+            Add( batchType );
+            return batchType;
+        }
     }
 
     public class DocumentDefinitions : Items<DocumentDefinition>
