@@ -1,3 +1,5 @@
+[assembly: Microsoft.Tools.WindowsInstallerXml.Bootstrapper.BootstrapperApplication(typeof(Torlatix.LicenseServer.Setup.UI.App))]
+
 namespace Torlatix.LicenseServer.Setup.UI
 {
     using System;

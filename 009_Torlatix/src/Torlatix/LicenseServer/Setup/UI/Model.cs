@@ -197,6 +197,11 @@ namespace Torlatix.LicenseServer.Setup.UI
             {
                 IsUnsupportedVersionInstalled = true;
             }
+            else if (e.Operation == RelatedOperation.MajorUpgrade)
+            {
+                // An older version of this bundle is to be replaced, so the update pages are shown.
+                isBundleUpgradeDetected = true;
+            }
         }
 
         public void OnDetectRelatedMsiPackage(DetectRelatedMsiPackageEventArgs e)
@@ -301,6 +306,15 @@ namespace Torlatix.LicenseServer.Setup.UI
                             InstallAction = LaunchAction.Install;
                             WasModulesUsed = UserCommandLine.ToModel(InstallModel, true);
                             InstallModel.SetDefaults(WasModulesUsed);
+                            try
+                            {
+                                IsVirtualMachineDetected = CppMethods.IsVirtualMachine();
+                            }
+                            catch (Exception ex)
+                            {
+                                // A failed check counts the machine as physical.
+                                this.Log(LogLevel.Error, ex.ToString());
+                            }
                         }
                         else
                         {

@@ -57,11 +57,11 @@ namespace Torlatix.LicenseServer.Setup.UI
 		
 		private void ClearReadOnly(DirectoryInfo directory)
 		{
-		    directory.Attributes &= ~FileAttributes.ReadOnly;
+		    directory.Attributes &= ~System.IO.FileAttributes.ReadOnly;
 		    
 		    foreach (var file in directory.GetFiles())
 		    {
-		        file.Attributes &= ~FileAttributes.ReadOnly;
+		        file.Attributes &= ~System.IO.FileAttributes.ReadOnly;
 		    }
 		    
 		    foreach (var subDirectory in directory.GetDirectories())

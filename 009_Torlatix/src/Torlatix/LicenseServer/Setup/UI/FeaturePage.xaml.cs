@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
-namespace Acme.LicenseServer.Setup.UI
+namespace Torlatix.LicenseServer.Setup.UI
 {
     public partial class FeaturePage : UserControl
     {
@@ -44,7 +44,7 @@ namespace Acme.LicenseServer.Setup.UI
 
             // The package selection is rebuilt after the choice is stored, so the engine sees the
             // new driver setting.
-            installModel.UpdatePackagesFromModel();
+            installModel.UpdatePackagesFromModel(false);
 
             this.Log(LogLevel.Verbose, "Model saved.");
         }

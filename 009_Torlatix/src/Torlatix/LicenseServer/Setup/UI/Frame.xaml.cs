@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 
-namespace Acme.LicenseServer.Setup.UI
+namespace Torlatix.LicenseServer.Setup.UI
 {
     /// <summary>
     /// Interaction logic for Frame.xaml
@@ -14,7 +14,7 @@ namespace Acme.LicenseServer.Setup.UI
         /// Shared application instance; the frame reads its model and bundle data from here rather
         /// than holding its own.
         /// </summary>
-        private App App => (App)Application.Current;
+        private App App => App.Current;
 
         private Model Model => App.Model;
 

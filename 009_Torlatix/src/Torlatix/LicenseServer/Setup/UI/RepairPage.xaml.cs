@@ -2,7 +2,7 @@ using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace Acme.LicenseServer.Setup.UI
+namespace Torlatix.LicenseServer.Setup.UI
 {
     public partial class RepairPage : UserControl
     {
@@ -33,7 +33,7 @@ namespace Acme.LicenseServer.Setup.UI
 
             // Packages are refreshed from the model before moving on, so repair or update acts on
             // the current selection.
-            Model.InstallModel.UpdatePackagesFromModel();
+            Model.InstallModel.UpdatePackagesFromModel(false);
 
             Model.PageExit(this, UiStateProcessor.PageExit.Next);
         }

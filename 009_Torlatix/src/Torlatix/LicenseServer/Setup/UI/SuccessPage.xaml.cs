@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
-namespace Acme.LicenseServer.Setup.UI
+namespace Torlatix.LicenseServer.Setup.UI
 {
     public partial class SuccessPage : UserControl
     {

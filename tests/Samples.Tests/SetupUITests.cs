@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+namespace Samples.Tests
+{
+    public class SetupUITests
+    {
+        static Type Resource( string setup, string assembly, string type )
+        {
+            return Assembly.LoadFrom( Path.Combine( Sample.Bin, "setup", setup, assembly + ".dll" ) ).GetType( type );
+        }
+
+        static string Text( Type resource, string name )
+        {
+            return (string)resource.GetProperty( name, BindingFlags.Public | BindingFlags.Static ).GetValue( null );
+        }
+
+        [Fact]
+        public void LicenseServerSetupTextsLoadAndTakeTheirArguments()
+        {
+            Type resource = Resource( "LicenseServer", "Torlatix.LicenseServer.Setup.UI", "Torlatix.LicenseServer.Setup.UI.Resource" );
+            Assert.Equal( "License Server", Text( resource, "DisplayProductName" ) );
+            Assert.Equal( "The value x is not valid for PROTOCOL; use one of: A, B.",
+                string.Format( Text( resource, "Invalid_Parameter_Value_Enum" ), "PROTOCOL", "A, B", "x" ) );
+            Assert.Equal( "The value 7 is not valid for WIBUDR.", string.Format( Text( resource, "Error_Invalid_Parameter_Value" ), "WIBUDR", "7" ) );
+        }
+    }
+}
