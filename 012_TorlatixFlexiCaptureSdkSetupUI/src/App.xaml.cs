@@ -10,6 +10,8 @@ using Microsoft.Win32;
 using System.Security.Principal;
 using System.Windows.Interop;
 
+[assembly: BootstrapperApplication(typeof(Torlatix.FlexiCaptureSdk.Setup.UI.App))]
+
 namespace Torlatix.FlexiCaptureSdk.Setup.UI
 {
     public class App : BootstrapperApplication
@@ -141,7 +143,7 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
             // threads; the box is owned by the frame window so it stays on top of it.
             Frame.Dispatcher.Invoke(() =>
             {
-                IWin32Window window = new NativeWindow();
+                System.Windows.Forms.IWin32Window window = new NativeWindow();
                 ((NativeWindow)window).AssignHandle(new WindowInteropHelper(Frame).Handle);
                 result = MessageBox.Show(window, message, caption, buttons, icon);
             });

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
-using UiStateProcessor;
+using static Torlatix.FlexiCaptureSdk.Setup.UI.UiStateProcessor;
 
 namespace Torlatix.FlexiCaptureSdk.Setup.UI
 {

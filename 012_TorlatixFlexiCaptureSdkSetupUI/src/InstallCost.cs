@@ -103,7 +103,7 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
 
         // Only the main package is charged to the install drive; every other package goes to the
         // system drive.
-        bool packageInInstallDrive = package.Equals(Constants.Packages.Main);
+        bool packageInInstallDrive = packageId.Equals(Constants.Packages.Main);
         drives[packageInInstallDrive ? installDrive : windowsDrive] += packageSize;
       }
     }

@@ -260,7 +260,7 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
             SetModulesValue(EnginePackage.IsLocal("FeatureCore"));
         }
 
-        public void ToModel(RntHelper.RntUninstallVars UninstallVars)
+        public void ToModel(InstallHelper.RntHelper.RntUninstallVars UninstallVars)
         {
             SetModulesValue(true);
             RegisterCOM = UninstallVars.IsComRegistered;

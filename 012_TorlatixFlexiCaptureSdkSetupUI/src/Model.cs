@@ -6,7 +6,7 @@ using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 using Torlatix.FlexiCaptureSdk.InstallHelper;
 using Torlatix.FlexiCaptureSdk.InstallHelper.RntHelper;
 using Torlatix.FlexiCaptureSdk.Setup.UI.Utility;
-using Torlatix.FlexiCaptureSdk.Setup.UI.Utility.Constants;
+using static Torlatix.FlexiCaptureSdk.Setup.UI.Utility.Constants;
 using Microsoft.Win32;
 using Microsoft.Deployment.WindowsInstaller;
 
@@ -389,6 +389,9 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
             
             try
             {
+                // The general switches (/extract) are read before the checks that depend on them.
+                UserCommandLine.GeneralToModel(this);
+
                 // Runs before any other check, so an unsupported processor type masks every later
                 // detection error.
                 CheckLaunchConditions();
@@ -545,8 +548,19 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
             if (IsFirstInstall)
             {
                 InstallAction = LaunchAction.Install;
-                IsVirtualMachineDetected = false;
+                try
+                {
+                    IsVirtualMachineDetected = CppMethods.IsVirtualMachine();
+                }
+                catch (Exception ex)
+                {
+                    // A failed check counts the machine as physical.
+                    IsVirtualMachineDetected = false;
+                    this.Log(LogLevel.Error, ex.ToString());
+                }
                 InstallModel.SetDefaultsForDeveloper();
+                // An older version's feature selection replaces the defaults on an upgrade.
+                InstallModel.Packages.MigrateOnUpgrade();
 
                 // Without a full UI no page validates the path, so a silent or passive first
                 // install checks all values at once by passing a null page type.

@@ -97,11 +97,11 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
         /// </summary>
         private void ClearReadOnly(DirectoryInfo directory)
         {
-            directory.Attributes &= ~FileAttributes.ReadOnly;
+            directory.Attributes &= ~System.IO.FileAttributes.ReadOnly;
 
             foreach (var fileInfo in directory.GetFiles())
             {
-                fileInfo.Attributes &= ~FileAttributes.ReadOnly;
+                fileInfo.Attributes &= ~System.IO.FileAttributes.ReadOnly;
             }
 
             foreach (var subdirectory in directory.GetDirectories())

@@ -74,8 +74,8 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
                             var productBundleId = RegistryWrap.GetStringValue(subKey, "BundleId", string.Empty);
                             var isDirEq = FileSystem.PathsEqual(installDir, itemInstallDir);
                             var isBundleIdValid = productBundleId.Equals(bundleId, StringComparison.InvariantCultureIgnoreCase);
-                            // Compares productName with itself, so it is always true.
-                            var isProductNameValid = productName.Equals(productName, StringComparison.InvariantCultureIgnoreCase);
+                            // Only an entry of the engine product counts.
+                            var isProductNameValid = productName.Equals(InstallRntHelper.RegKey.ValueEngineProductName, StringComparison.InvariantCultureIgnoreCase);
 
                             if (isBundleIdValid)
                             {

@@ -26,5 +26,28 @@ namespace Samples.Tests
                 string.Format( Text( resource, "Invalid_Parameter_Value_Enum" ), "PROTOCOL", "A, B", "x" ) );
             Assert.Equal( "The value 7 is not valid for WIBUDR.", string.Format( Text( resource, "Error_Invalid_Parameter_Value" ), "WIBUDR", "7" ) );
         }
+    
+        [Fact]
+        public void SdkSetupTextsLoadWithTheEulaAsRtf()
+        {
+            Type resource = Resource( "Sdk", "Torlatix.FlexiCaptureSdk.Setup.UI", "Torlatix.FlexiCaptureSdk.Setup.UI.Resource" );
+            Assert.StartsWith( "{\\rtf1", Text( resource, "EULA" ) );
+            Assert.Equal( "The value x is not valid for MODULES; use one of: A, B.",
+                string.Format( Text( resource, "Invalid_Parameter_Value" ), "MODULES", "A, B", "x" ) );
+            Assert.Equal( "The samples folder /s holds files. Do you want to delete it?",
+                string.Format( Text( resource, "Remove_Samples_Folder_Page_Text_1" ), "/s" ) );
+        }
+
+        [Fact]
+        public void SdkSetupCustomerProjectIdIsTwentyLettersOrDigits()
+        {
+            MethodInfo isValid = Resource( "Sdk", "Torlatix.FlexiCaptureSdk.Setup.UI", "Torlatix.FlexiCaptureSdk.Setup.UI.Utility.LicenseHelper" )
+                .GetMethod( "IsValidCustomerProjectId" );
+            Func<string, bool> valid = id => (bool)isValid.Invoke( null, new object[] { id } );
+            Assert.True( valid( new string( '0', 20 ) ) );
+            Assert.False( valid( new string( '0', 19 ) ) );
+            Assert.False( valid( new string( '0', 21 ) ) );
+            Assert.False( valid( new string( '0', 19 ) + "-" ) );
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System.Xml.XPath;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
-using Torlatix.FlexiCaptureSdk.Setup.UI.ViewModels;
 using Torlatix.FlexiCaptureSdk.Setup.UI.Utility;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
-using Torlatix.FlexiCaptureSdk.Setup.UI.ViewModels;
 using Torlatix.FlexiCaptureSdk.Setup.UI.Utility;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;

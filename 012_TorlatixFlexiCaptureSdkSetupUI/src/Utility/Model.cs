@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
-using Torlatix.FlexiCaptureSdk.Setup.UI.ViewModels;
 using System.Windows.Threading;
 using Torlatix.FlexiCaptureSdk.Setup.UI.Utility.Runtime;
 using Torlatix.FlexiCaptureSdk.Setup.UI.Utility;
