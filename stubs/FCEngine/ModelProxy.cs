@@ -116,9 +116,6 @@ namespace FCEngine
                 return null;
             }
             MethodInfo target = modelType.GetMethods().FirstOrDefault( m => m.Name == name && m.GetParameters().Length == args.Length );
-            if( target == null && ( name == "Item" || name == "Element" ) ) {
-                return Call( typeof( IndexerCall ).GetMethod( "get_Item" ), args );
-            }
             return ( target ?? throw Missing( method, name ) ).Invoke( model, args );
         }
 
@@ -126,12 +123,6 @@ namespace FCEngine
         {
             return new NotImplementedException( "The engine stand-in lacks " + method.DeclaringType.Name + "." + member
                 + " (" + model.GetType().Name + ")." );
-        }
-
-        // The shape of an indexer read, for collection methods named Item or Element.
-        interface IndexerCall
-        {
-            object this[int index] { get; }
         }
     }
 }

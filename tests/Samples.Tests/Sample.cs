@@ -27,7 +27,9 @@ namespace Samples.Tests
             File.WriteAllText( Path.Combine( key, "values.xml" ), "<values>" + string.Concat(
                 new[] { "SamplesFolder", samples + "/", "DllFolder", Bin, "License", "", "LicensePath", "", "LicensePwd", "" }
                     .Select( ( v, i ) => i % 2 == 0 ? "<value name=\"" + v + "\" type=\"string\">" : v + "</value>" ) ) + "</values>" );
-            return Run( exe, "", info => info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine( root, "registry" ) );
+            string output = Run( exe, "", info => info.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine( root, "registry" ) );
+            Directory.Delete( root, true );
+            return output;
         }
 
         /// <summary>The numbers of the lines that match a pattern with one number in it.</summary>

@@ -85,8 +85,6 @@ namespace FCEngine.StandIn
 
     public class NlpModel
     {
-        public string Name { get; set; }
-        public Language Language { get; set; }
         public FieldDefinition Source { get; set; }
         public Items<FieldDefinition> ResultFields { get; set; } = new Items<FieldDefinition>();
     }
@@ -97,7 +95,7 @@ namespace FCEngine.StandIn
 
         public NlpModel AddNewSegmentationModel( string name, Language language )
         {
-            var model = new NlpModel { Name = name, Language = language };
+            var model = new NlpModel();
             Models.Add( model );
             return model;
         }
@@ -107,7 +105,7 @@ namespace FCEngine.StandIn
     {
         public NlpModel AddNew( string name, FieldDefinition source, Language language )
         {
-            var model = new NlpModel { Name = name, Source = source, Language = language };
+            var model = new NlpModel { Source = source };
             Add( model );
             return model;
         }
