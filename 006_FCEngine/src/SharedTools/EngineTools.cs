@@ -135,10 +135,9 @@ namespace SharedTools
         /// </summary>
         public void ApplyVerificationFeedback(IFieldsExtractionTrainingBatch trainingBatch, VerificationFeedback feedback)
         {
-            ApplyFeedback(trainingBatch.Batch, feedback, (document, field) =>
+            ApplyFeedback(trainingBatch.Batch, feedback, (document, field, rectanglesByPage) =>
             {
-                foreach (var pageRectangles in feedback.Where(item => item.DocumentId == document.Id && item.FieldFullName == field.FullName)
-                    .SelectMany(item => item.PagePinnedRectangles).GroupBy(rectangle => rectangle.PageIndex))
+                foreach (var pageRectangles in rectanglesByPage)
                 {
                     IRegionsCollection regions = Engine.CreateRegionsCollection();
                     regions.Add(CreateRegion(pageRectangles));
@@ -153,30 +152,32 @@ namespace SharedTools
         /// </summary>
         public void ApplyVerificationFeedbackWithMutiPageRegions(IFieldsExtractionTrainingBatch trainingBatch, VerificationFeedback feedback)
         {
-            ApplyFeedback(trainingBatch.Batch, feedback, (document, field) =>
+            ApplyFeedback(trainingBatch.Batch, feedback, (document, field, rectanglesByPage) =>
             {
                 field.FieldRegions.DeleteAll();
-                foreach (var pageRectangles in feedback.Where(item => item.DocumentId == document.Id && item.FieldFullName == field.FullName)
-                    .SelectMany(item => item.PagePinnedRectangles).GroupBy(rectangle => rectangle.PageIndex))
+                foreach (var pageRectangles in rectanglesByPage)
                 {
                     field.FieldRegions.AddNew(document.Pages[pageRectangles.Key], CreateRegion(pageRectangles), true);
                 }
             });
         }
 
-        private void ApplyFeedback(IBatch batch, VerificationFeedback feedback, System.Action<IDocument, IField> setRegions)
+        /// <summary>
+        /// Hands each field named in the feedback, with its rectangles grouped by page, to setRegions.
+        /// </summary>
+        private void ApplyFeedback(IBatch batch, VerificationFeedback feedback, System.Action<IDocument, IField, IEnumerable<IGrouping<int, PagePinnedRectangle>>> setRegions)
         {
             batch.Open();
             foreach (var documentItems in feedback.GroupBy(item => item.DocumentId))
             {
                 IDocument document = batch.Documents.FindById(documentItems.Key);
                 document.Open(true);
-                foreach (string fieldFullName in documentItems.Select(item => item.FieldFullName).Distinct())
+                foreach (var fieldItems in documentItems.GroupBy(item => item.FieldFullName))
                 {
-                    IField field = FieldHelper.FindField(document, fieldFullName);
+                    IField field = FieldHelper.FindField(document, fieldItems.Key);
                     if (field != null)
                     {
-                        setRegions(document, field);
+                        setRegions(document, field, fieldItems.SelectMany(item => item.PagePinnedRectangles).GroupBy(rectangle => rectangle.PageIndex));
                     }
                 }
                 document.Close(true);

@@ -30,11 +30,10 @@ namespace FCEngine.StandIn
         public string Name { get; private set; }
         public BatchType Type { get; set; }
         public Documents Documents { get; }
-        public bool IsOpen { get; private set; }
 
         public string Rename( string name ) { return Name = name; }
-        public void Open() { IsOpen = true; }
-        public void Close() { IsOpen = false; }
+        public void Open() { }
+        public void Close() { }
 
         public void AddImage( string path )
         {
@@ -170,7 +169,6 @@ namespace FCEngine.StandIn
         public Items<Page> Pages { get; } = new Items<Page>();
         public Items<Field> Sections { get; private set; }
         public DocumentDefinition DocumentDefinition { get; private set; }
-        public bool IsOpen { get; private set; }
         internal PageClass PageClass { get; set; }
 
         ClassificationTrainingDocument classificationTrainingDocument;
@@ -178,8 +176,8 @@ namespace FCEngine.StandIn
             get { return classificationTrainingDocument ?? ( classificationTrainingDocument = new ClassificationTrainingDocument( this ) ); }
         }
 
-        public void Open( bool writeAccess ) { IsOpen = true; }
-        public void Close( bool saveChanges ) { IsOpen = false; }
+        public void Open( bool writeAccess ) { }
+        public void Close( bool saveChanges ) { }
 
         internal void NumberPages()
         {
@@ -214,7 +212,6 @@ namespace FCEngine.StandIn
 
     public class Line
     {
-        public Page Page { get; set; }
         public int Top { get; set; }
         public string Label { get; set; }
         public string Value { get; set; }
@@ -230,7 +227,7 @@ namespace FCEngine.StandIn
                 string[] lines = text.Replace( "\r", "" ).Split( '\n' );
                 for( int n = 0; n < lines.Length; n++ ) {
                     int colon = lines[n].IndexOf( ':' );
-                    page.Lines.Add( new Line { Page = page, Top = n * 100,
+                    page.Lines.Add( new Line { Top = n * 100,
                         Label = colon < 0 ? null : lines[n].Substring( 0, colon ).Trim(),
                         Value = ( colon < 0 ? lines[n] : lines[n].Substring( colon + 1 ) ).Trim() } );
                 }
@@ -328,14 +325,13 @@ namespace FCEngine.StandIn
     {
         public Page Page { get; set; }
         public Region Region { get; set; }
-        public bool IsModified { get; set; }
     }
 
     public class FieldRegions : Items<FieldRegion>
     {
         public FieldRegion AddNew( Page page, Region region, bool isModified )
         {
-            var fieldRegion = new FieldRegion { Page = page, Region = region, IsModified = isModified };
+            var fieldRegion = new FieldRegion { Page = page, Region = region };
             Add( fieldRegion );
             return fieldRegion;
         }

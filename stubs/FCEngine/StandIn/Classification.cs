@@ -132,10 +132,9 @@ namespace FCEngine.StandIn
         public event IProcessingEvents_OnWarningEventHandler OnWarning;
         public event IProcessingEvents_OnErrorEventHandler OnError;
 
-        public bool IsCheckedOut { get; private set; }
-        public void CheckOut() { IsCheckedOut = true; }
-        public void CheckIn() { IsCheckedOut = false; }
-        public void UndoCheckout() { IsCheckedOut = false; }
+        // Training takes effect at once: check-out is not modelled.
+        public void CheckOut() { }
+        public void CheckIn() { }
 
         /// <summary>Learns the words of the pages marked for training, then tests on the others.</summary>
         public TrainingResults Train()

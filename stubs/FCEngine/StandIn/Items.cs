@@ -5,7 +5,6 @@ namespace FCEngine.StandIn
 {
     public class Items<T> : List<T>
     {
-        public T Item( int index ) { return this[index]; }
         public void DeleteAt( int index ) { RemoveAt( index ); }
         public void DeleteAll() { Clear(); }
     }

@@ -87,9 +87,10 @@ namespace FCEngine.StandIn
 
     public class DocumentDefinitions : Items<DocumentDefinition>
     {
-        public void CheckOut( DocumentDefinition definition ) { definition.IsCheckedOut = true; }
-        public void CheckIn( DocumentDefinition definition ) { definition.IsCheckedOut = false; }
-        public void UndoCheckout( DocumentDefinition definition ) { definition.IsCheckedOut = false; }
+        // Changes take effect at once: check-out is not modelled.
+        public void CheckOut( DocumentDefinition definition ) { }
+        public void CheckIn( DocumentDefinition definition ) { }
+        public void UndoCheckout( DocumentDefinition definition ) { }
     }
 
     public class DocumentDefinition
@@ -97,7 +98,6 @@ namespace FCEngine.StandIn
         public string Name { get; set; }
         public Items<SectionDefinition> Sections { get; } = new Items<SectionDefinition>();
         public DataSets DataSets { get; } = new DataSets();
-        [JsonIgnore] public bool IsCheckedOut { get; set; }
         [JsonIgnore] public bool IsValid { get { return Sections.All( s => s.NlpModels.IsValid ); } }
 
         internal void Attach()
