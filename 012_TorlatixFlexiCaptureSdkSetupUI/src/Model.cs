@@ -559,6 +559,8 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
                     this.Log(LogLevel.Error, ex.ToString());
                 }
                 InstallModel.SetDefaultsForDeveloper();
+                // The command-line switches replace the defaults.
+                WasModulesUsed = UserCommandLine.ToModel(InstallModel, true);
                 // An older version's feature selection replaces the defaults on an upgrade.
                 InstallModel.Packages.MigrateOnUpgrade();
 
@@ -971,10 +973,8 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
                     return true;
                 }
             }
-            // The feature page, and the null all-pages check, return success here. So the server,
-            // project id and activation checks below are skipped for both, and so is the disk
-            // space block for the feature page.
-            if (pageType == typeof(FeaturePage) || pageType == null)
+            // On a first install the feature page has nothing to check.
+            if (pageType == typeof(FeaturePage) && IsFirstInstall)
             {
                 caption = "";
                 message = "";
@@ -985,12 +985,11 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
                 (pageType == typeof(FeaturePage) && !IsFirstInstall))
             {
 
-                // Even when space runs out, this block only fills caption and message and does not
-                // return false. The last lines then overwrite them with null and succeed.
                 if (IsOutOfDiskSpace())
                 {
                     caption = Resource.Error_Out_Of_Space_Title;
                     message = Resource.Error_Out_Of_Space_Text_1 + "\r\n\r\n" + InstallCost.GetOutOfDiskSpaceInfo();
+                    return false;
                 }
             }
 
