@@ -1,7 +1,6 @@
 namespace FCEngine
 {
     using System;
-    using System.Collections;
     using System.Runtime.InteropServices;
 
     // Declarations that the interop files use but none of them holds, written from their callers.
@@ -44,7 +43,6 @@ namespace FCEngine
     [ComImport, Guid("C000205D-0000-4AE2-B6DF-B9C873E9B78E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface DICollectionEvents
     {
-        [DispId(1)]
         void OnCollectionChanged([In] bool IsCollectionReset, [In, MarshalAs(UnmanagedType.Interface)] IIntsCollection Added, [In, MarshalAs(UnmanagedType.Interface)] IIntsCollection Deleted, [In, MarshalAs(UnmanagedType.Interface)] IIntsCollection Modified);
     }
 
@@ -98,38 +96,27 @@ namespace FCEngine
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IDataSet
     {
-        [DispId(5)]
         IDataSetTableRecords TableRecords { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface ISectionDefinitions : IEnumerable
+    public interface ISectionDefinitions
     {
-        [DispId(1)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        new IEnumerator GetEnumerator();
-
-        [DispId(0), System.Runtime.CompilerServices.IndexerName("Element")]
+        [System.Runtime.CompilerServices.IndexerName("Element")]
         ISectionDefinition this[[In] int Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
-
-        [DispId(2)]
-        int Count { get; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface INlpModels
     {
-        [DispId(1)]
         ISegmentationModelHandler SegmentationModelHandler { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-        [DispId(2)]
         IExtractionModels ExtractionModels { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISegmentationModelHandler
     {
-        [DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ISegmentationModel AddNewSegmentationModel([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Interface)] ILanguage Language);
     }
@@ -137,14 +124,12 @@ namespace FCEngine
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ISegmentationModel
     {
-        [DispId(5)]
         IFieldDefinitionsCollection ResultFields { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IExtractionModels
     {
-        [DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IExtractionModel AddNew([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Interface)] IFieldDefinition Source, [In, MarshalAs(UnmanagedType.Interface)] ILanguage Language);
     }
@@ -152,47 +137,38 @@ namespace FCEngine
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IClassificationTrainingBatch
     {
-        [DispId(1)]
         IBatch AsBatch { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-        [DispId(2)]
         IPageClasses Classes { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-        [DispId(3)]
         IClassificationTrainer ClassificationTrainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPageClass
     {
-        [DispId(1)]
         string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
 
-        [DispId(2)]
         IPageClassLinks LinksToSections { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPageClassLinks
     {
-        [DispId(1)]
         void AddNew([In, MarshalAs(UnmanagedType.Interface)] ISectionDefinition Section, [In] PageRoleEnum PageRole, [In, MarshalAs(UnmanagedType.Interface)] IDataSetTableRecord Record);
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITrainingResults
     {
-        [DispId(1)]
         ITrainingResult CurrentResults { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-        [DispId(2)]
         ITrainingResult CandidateResults { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPredefinedLanguages
     {
-        [DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ILanguage FindLanguage([In, MarshalAs(UnmanagedType.BStr)] string InternalName);
     }

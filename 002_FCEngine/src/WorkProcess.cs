@@ -25,11 +25,37 @@ namespace FCEngine
         public virtual extern void Unload();
 
         [DispId(3)]
-        public virtual extern string CustomerProjectId { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string CustomerProjectId
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
         [DispId(4)]
-        public virtual extern string LicensePath { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(4)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string LicensePath
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
         [DispId(5)]
-        public virtual extern string LicensePassword { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(5)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string LicensePassword
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
     }
 
     /// <summary>
@@ -49,11 +75,35 @@ namespace FCEngine
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
         public virtual extern void Unload();
         [DispId(3)]
-        public virtual extern string CustomerProjectId { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string CustomerProjectId
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         [DispId(4)]
-        public virtual extern string LicensePath { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(4)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string LicensePath
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         [DispId(5)]
-        public virtual extern string LicensePassword { [MethodImpl(MethodImplOptions.InternalCall), DispId(5)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(5)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string LicensePassword
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         /// <summary>
         /// Sets the priority class of the work process. The value is passed through unchanged as an
         /// int.

@@ -15,7 +15,7 @@ namespace FCEngine
     public class EngineLoaderStandIn : InprocLoader, OutprocLoader, IWorkProcessControl
     {
         static int lastWorkProcessId;
-        readonly int workProcessId = Interlocked.Increment( ref lastWorkProcessId );
+        readonly int workProcessId = Interlocked.Increment(ref lastWorkProcessId);
         IEngine engine;
 
         public string CustomerProjectId { get; set; }
@@ -24,7 +24,7 @@ namespace FCEngine
 
         public IEngine GetEngine()
         {
-            return engine ?? ( engine = ModelProxy.Wrap<IEngine>( new StandIn.Engine() ) );
+            return engine ?? (engine = ModelProxy.Wrap<IEngine>(new StandIn.Engine()));
         }
 
         public void Unload()
@@ -32,8 +32,8 @@ namespace FCEngine
             engine = null;
         }
 
-        public void SetPriorityClass( int DwPriorityClass ) { }
-        public void SetParentProcessId( int Id ) { }
+        public void SetPriorityClass(int DwPriorityClass) { }
+        public void SetParentProcessId(int Id) { }
         public int GetWorkProcessId() { return workProcessId; }
     }
 }

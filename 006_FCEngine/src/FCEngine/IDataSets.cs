@@ -7,7 +7,7 @@ using CustomMemberDispIdAttribute = System.Runtime.InteropServices.DispIdAttribu
 
 namespace FCEngine
 {
-	[ComImport, Guid("C00020CB-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	[ComImport, Guid("C00020CB-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Element")]
 	public interface IDataSets : IEnumerable
 	{
 		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]

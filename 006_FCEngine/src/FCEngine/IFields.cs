@@ -13,8 +13,8 @@ namespace FCEngine
 		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
 		new IEnumerator GetEnumerator();
 
-		[CustomMemberDispId(0), IndexerName("Element")]
-		IField this[[In] int Index] { [CustomMemberDispId(0)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[IndexerName("Element")]
+		IField this[[In] int Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		[CustomMemberDispId(2)]
 		int Count { [CustomMemberDispId(2)] get; }

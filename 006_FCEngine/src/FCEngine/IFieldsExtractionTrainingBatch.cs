@@ -19,7 +19,6 @@ namespace FCEngine
 		[CustomMemberDispId(2)]
 		IFieldsExtractionTrainer FieldsExtractionTrainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-		[CustomMemberDispId(3)]
-		bool IsNlpTrainingBatch { [CustomMemberDispId(3)] get; [CustomMemberDispId(3)][param: In] set; }
+		bool IsNlpTrainingBatch { get; [param: In] set; }
 	}
 }

@@ -38,11 +38,9 @@ namespace FCEngine
             get;
         }
 
-        [DispId(12)]
         string OriginalImagePath
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(12)]
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
         }

@@ -36,20 +36,16 @@ namespace FCEngine
             get;
         }
 
-        [DispId(7)]
         IFieldDefinitions Fields
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(7)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
 
-        [DispId(20)]
         INlpModels NlpModels
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(20)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }

@@ -175,10 +175,7 @@ namespace SharedTools
                 foreach (var fieldItems in documentItems.GroupBy(item => item.FieldFullName))
                 {
                     IField field = FieldHelper.FindField(document, fieldItems.Key);
-                    if (field != null)
-                    {
-                        setRegions(document, field, fieldItems.SelectMany(item => item.PagePinnedRectangles).GroupBy(rectangle => rectangle.PageIndex));
-                    }
+                    setRegions(document, field, fieldItems.SelectMany(item => item.PagePinnedRectangles).GroupBy(rectangle => rectangle.PageIndex));
                 }
                 document.Close(true);
             }
@@ -208,12 +205,12 @@ namespace SharedTools
                 {
                     foreach (IField cell in row.Children)
                     {
-                        if (cell.FullName != column.FieldFullName && cell.Name != column.FieldFullName)
+                        if (cell.FullName != column.FieldFullName)
                         {
                             continue;
                         }
                         foreach (var pageRectangles in column.Regions.SelectMany(region => region.Rectangles).GroupBy(rectangle => rectangle.PageIndex))
-                    {
+                        {
                             cell.FieldRegions.AddNew(document.Pages[pageRectangles.Key], CreateRegion(pageRectangles), true);
                         }
                     }

@@ -16,7 +16,7 @@ namespace FCEngine.StandIn
     {
         int lastDocumentId;
 
-        public Batch( Project project, int id, BatchType type )
+        public Batch(Project project, int id, BatchType type)
         {
             Project = project;
             Id = id;
@@ -31,119 +31,131 @@ namespace FCEngine.StandIn
         public BatchType Type { get; set; }
         public Documents Documents { get; }
 
-        public string Rename( string name ) { return Name = name; }
+        public string Rename(string name) { return Name = name; }
         public void Open() { }
         public void Close() { }
 
-        public void AddImage( string path )
+        public void AddImage(string path)
         {
-            AddDocument( Page.Read( path, File.ReadAllText( path ) ) );
+            AddDocument(Page.Read(path, File.ReadAllText(path)));
         }
 
         /// <summary>
         /// The files' pages as documents, grouped by origin file, by PagesCount pages or one page
         /// each; or, given a document id, all of them joining that document. New ids go to documentIds.
         /// </summary>
-        public void AddImages( Items<string> files, int documentId, object loadingParams, ImageGroupingParams grouping, object passwords, Items<int> documentIds )
+        public void AddImages(Items<string> files, int documentId, object loadingParams, ImageGroupingParams grouping, object passwords, Items<int> documentIds)
         {
-            List<Page>[] byFile = files.Select( f => Page.Read( f, File.ReadAllText( f ) ) ).ToArray();
-            if( documentId >= 0 ) {
-                Document document = Documents.FindById( documentId );
-                document.Pages.AddRange( byFile.SelectMany( p => p ) );
+            List<Page>[] byFile = files.Select(f => Page.Read(f, File.ReadAllText(f))).ToArray();
+            if (documentId >= 0)
+            {
+                Document document = Documents.FindById(documentId);
+                document.Pages.AddRange(byFile.SelectMany(p => p));
                 document.NumberPages();
                 return;
             }
             IEnumerable<IEnumerable<Page>> groups;
-            switch( grouping?.GroupingRule ) {
+            switch (grouping?.GroupingRule)
+            {
                 case PagesGroupingEnum.PG_GroupPagesByOriginFile:
                     groups = byFile;
                     break;
                 case PagesGroupingEnum.PG_GroupPagesByPagesCount:
-                    List<Page> pages = byFile.SelectMany( p => p ).ToList();
-                    groups = Enumerable.Range( 0, ( pages.Count + grouping.PagesCount - 1 ) / grouping.PagesCount )
-                        .Select( i => pages.Skip( i * grouping.PagesCount ).Take( grouping.PagesCount ) );
+                    List<Page> pages = byFile.SelectMany(p => p).ToList();
+                    groups = Enumerable.Range(0, (pages.Count + grouping.PagesCount - 1) / grouping.PagesCount)
+                        .Select(i => pages.Skip(i * grouping.PagesCount).Take(grouping.PagesCount));
                     break;
                 default:
-                    groups = byFile.SelectMany( p => p ).Select( p => new[] { p } );
+                    groups = byFile.SelectMany(p => p).Select(p => new[] { p });
                     break;
             }
-            foreach( IEnumerable<Page> group in groups ) {
-                documentIds?.Add( AddDocument( group ).Id );
+            foreach (IEnumerable<Page> group in groups)
+            {
+                documentIds?.Add(AddDocument(group).Id);
             }
         }
 
         /// <summary>Reads the stream to its end as one image.</summary>
-        public void AddImageFromStream( IReadStream stream )
+        public void AddImageFromStream(IReadStream stream)
         {
             var bytes = new List<byte>();
             byte[] data;
-            for( int read; ( read = stream.Read( out data, 64 * 1024 ) ) > 0; ) {
-                bytes.AddRange( data.Take( read ) );
+            for (int read; (read = stream.Read(out data, 64 * 1024)) > 0;)
+            {
+                bytes.AddRange(data.Take(read));
             }
             stream.Close();
-            AddDocument( Page.Read( null, Encoding.UTF8.GetString( bytes.ToArray() ) ) );
+            AddDocument(Page.Read(null, Encoding.UTF8.GetString(bytes.ToArray())));
         }
 
-        Document AddDocument( IEnumerable<Page> pages )
+        Document AddDocument(IEnumerable<Page> pages)
         {
-            var document = new Document( this, ++lastDocumentId );
-            document.Pages.AddRange( pages );
+            var document = new Document(this, ++lastDocumentId);
+            document.Pages.AddRange(pages);
             document.NumberPages();
-            Documents.Add( document );
+            Documents.Add(document);
             return document;
         }
 
         /// <summary>Applies the first document definition to each document and finds its fields.</summary>
-        public void Recognize( Items<int> documentIds, RecognitionModeEnum mode, object sections )
+        public void Recognize(Items<int> documentIds, RecognitionModeEnum mode, object sections)
         {
-            List<Document> documents = Documents.Where( d => documentIds == null || documentIds.Contains( d.Id ) ).ToList();
+            List<Document> documents = Documents.Where(d => documentIds == null || documentIds.Contains(d.Id)).ToList();
             ClassificationTrainingBatch classifier = Type != null && Type.Params.UseClassifier ? Type.Params.ClassificationBatch : null;
-            if( classifier != null ) {
-                documents = Classify( documents, classifier );
+            if (classifier != null)
+            {
+                documents = Classify(documents, classifier);
             }
-            foreach( Document document in documents ) {
-                document.Recognize( Project.DocumentDefinitions[0] );
+            foreach (Document document in documents)
+            {
+                document.Recognize(Project.DocumentDefinitions[0]);
                 PageClassLink link = document.PageClass?.LinksToSections.FirstOrDefault();
-                Field variantId = link == null ? null : document.Sections.Where( s => s.Name == link.Section.Name )
-                    .SelectMany( s => s.Children ).FirstOrDefault( f => f.Name == "VariantId" );
-                if( variantId != null ) {
-                    variantId.Value = new FieldValue( link.Record?["VariantId"] ?? "" );
+                Field variantId = link == null ? null : document.Sections.Where(s => s.Name == link.Section.Name)
+                    .SelectMany(s => s.Children).FirstOrDefault(f => f.Name == "VariantId");
+                if (variantId != null)
+                {
+                    variantId.Value = new FieldValue(link.Record?["VariantId"] ?? "");
                 }
             }
         }
 
         /// <summary>Regroups the documents' pages: a page whose class is linked as a first page starts a document.</summary>
-        List<Document> Classify( List<Document> documents, ClassificationTrainingBatch classifier )
+        List<Document> Classify(List<Document> documents, ClassificationTrainingBatch classifier)
         {
             var classified = new List<Document>();
-            foreach( Page page in documents.SelectMany( d => d.Pages ).ToList() ) {
-                PageClass pageClass = classifier.Classify( page );
-                if( classified.Count == 0 || pageClass != null && pageClass.LinksToSections.Any( l => l.PageRole == PageRoleEnum.PR_FirstPage ) ) {
-                    classified.Add( new Document( this, ++lastDocumentId ) { PageClass = pageClass } );
+            foreach (Page page in documents.SelectMany(d => d.Pages).ToList())
+            {
+                PageClass pageClass = classifier.Classify(page);
+                if (classified.Count == 0 || pageClass != null && pageClass.LinksToSections.Any(l => l.PageRole == PageRoleEnum.PR_FirstPage))
+                {
+                    classified.Add(new Document(this, ++lastDocumentId) { PageClass = pageClass });
                 }
-                classified.Last().Pages.Add( page );
+                classified.Last().Pages.Add(page);
             }
-            foreach( Document document in classified ) {
+            foreach (Document document in classified)
+            {
                 document.NumberPages();
             }
-            Documents.RemoveAll( documents.Contains );
-            Documents.AddRange( classified );
+            Documents.RemoveAll(documents.Contains);
+            Documents.AddRange(classified);
             return classified;
         }
 
         /// <summary>One XML file per document under the root (where none is set, Export beside the project).</summary>
-        public void Export( Items<int> documentIds, ExportParams exportParams )
+        public void Export(Items<int> documentIds, ExportParams exportParams)
         {
             FileExportParams fileParams = exportParams.FileExportParams;
-            string root = fileParams.RootPath ?? System.IO.Path.Combine( System.IO.Path.GetDirectoryName( Project.Path ), "Export" );
-            Directory.CreateDirectory( root );
-            foreach( Document document in Documents.Where( d => documentIds == null || documentIds.Contains( d.Id ) ) ) {
-                var xml = new XElement( "Document", new XAttribute( "Batch", Name ), new XAttribute( "Id", document.Id ),
-                    document.Sections.SelectMany( s => s.Leaves() ).Where( f => f.Value != null )
-                        .Select( f => new XElement( "Field", new XAttribute( "Name", f.FullName ), f.Value.AsString ) ) );
-                xml.Save( fileParams.FilePath( root, this, document, ".xml" ) );
-                if( fileParams.ExportOriginalImages ) {
-                    File.WriteAllText( fileParams.FilePath( root, this, document, ".tif" ), string.Join( "\f", document.Pages.Select( p => p.Content ) ) );
+            string root = fileParams.RootPath ?? System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Project.Path), "Export");
+            Directory.CreateDirectory(root);
+            foreach (Document document in Documents.Where(d => documentIds == null || documentIds.Contains(d.Id)))
+            {
+                var xml = new XElement("Document", new XAttribute("Batch", Name), new XAttribute("Id", document.Id),
+                    document.Sections.SelectMany(s => s.Leaves()).Where(f => f.Value != null)
+                        .Select(f => new XElement("Field", new XAttribute("Name", f.FullName), f.Value.AsString)));
+                xml.Save(fileParams.FilePath(root, this, document, ".xml"));
+                if (fileParams.ExportOriginalImages)
+                {
+                    File.WriteAllText(fileParams.FilePath(root, this, document, ".tif"), string.Join("\f", document.Pages.Select(p => p.Content)));
                 }
             }
         }
@@ -151,13 +163,13 @@ namespace FCEngine.StandIn
 
     public class Documents : Items<Document>
     {
-        public Document FindById( int id ) { return this.FirstOrDefault( d => d.Id == id ); }
-        public void DeleteById( int id ) { RemoveAll( d => d.Id == id ); }
+        public Document FindById(int id) { return this.FirstOrDefault(d => d.Id == id); }
+        public void DeleteById(int id) { RemoveAll(d => d.Id == id); }
     }
 
     public class Document
     {
-        public Document( Batch batch, int id )
+        public Document(Batch batch, int id)
         {
             Batch = batch;
             Id = id;
@@ -172,40 +184,46 @@ namespace FCEngine.StandIn
         internal PageClass PageClass { get; set; }
 
         ClassificationTrainingDocument classificationTrainingDocument;
-        public ClassificationTrainingDocument AsClassificationTrainingDocument {
-            get { return classificationTrainingDocument ?? ( classificationTrainingDocument = new ClassificationTrainingDocument( this ) ); }
+        public ClassificationTrainingDocument AsClassificationTrainingDocument
+        {
+            get { return classificationTrainingDocument ?? (classificationTrainingDocument = new ClassificationTrainingDocument(this)); }
         }
 
-        public void Open( bool writeAccess ) { }
-        public void Close( bool saveChanges ) { }
+        public void Open(bool writeAccess) { }
+        public void Close(bool saveChanges) { }
 
         internal void NumberPages()
         {
-            for( int i = 0; i < Pages.Count; i++ ) {
+            for (int i = 0; i < Pages.Count; i++)
+            {
                 Pages[i].Index = i;
             }
         }
 
-        internal void Recognize( DocumentDefinition definition )
+        internal void Recognize(DocumentDefinition definition)
         {
             DocumentDefinition = definition;
             Sections = new Items<Field>();
-            List<Line> lines = Pages.SelectMany( p => p.Lines ).ToList();
-            foreach( SectionDefinition section in definition.Sections ) {
-                var sectionField = new Field( section.Name, section.Name, FieldTypeEnum.FT_Group, null );
-                foreach( FieldDefinition fieldDefinition in section.Fields ) {
-                    Field field = Field.Recognize( fieldDefinition, sectionField.FullName, lines );
-                    if( field.Value?.AsString == "" && fieldDefinition.DataSet != null ) {
-                        DataSet dataSet = definition.DataSets.Find( "", fieldDefinition.DataSet ) ?? definition.DataSets.Find( section.Name, fieldDefinition.DataSet );
-                        DataSetTableRecord record = dataSet?.TableRecords.FirstOrDefault( r => r.Values.Any( v => !string.IsNullOrEmpty( v )
-                            && lines.Any( l => string.Equals( l.Value, v, StringComparison.OrdinalIgnoreCase ) ) ) );
-                        if( !string.IsNullOrEmpty( record?[fieldDefinition.Column] ) ) {
-                            field.Value = new FieldValue( record[fieldDefinition.Column] );
+            List<Line> lines = Pages.SelectMany(p => p.Lines).ToList();
+            foreach (SectionDefinition section in definition.Sections)
+            {
+                var sectionField = new Field(section.Name, section.Name, FieldTypeEnum.FT_Group, null);
+                foreach (FieldDefinition fieldDefinition in section.Fields)
+                {
+                    Field field = Field.Recognize(fieldDefinition, sectionField.FullName, lines);
+                    if (field.Value?.AsString == "" && fieldDefinition.DataSet != null)
+                    {
+                        DataSet dataSet = definition.DataSets.Find("", fieldDefinition.DataSet) ?? definition.DataSets.Find(section.Name, fieldDefinition.DataSet);
+                        DataSetTableRecord record = dataSet?.TableRecords.FirstOrDefault(r => r.Values.Any(v => !string.IsNullOrEmpty(v)
+                            && lines.Any(l => string.Equals(l.Value, v, StringComparison.OrdinalIgnoreCase))));
+                        if (!string.IsNullOrEmpty(record?[fieldDefinition.Column]))
+                        {
+                            field.Value = new FieldValue(record[fieldDefinition.Column]);
                         }
                     }
-                    sectionField.Children.Add( field );
+                    sectionField.Children.Add(field);
                 }
-                Sections.Add( sectionField );
+                Sections.Add(sectionField);
             }
         }
     }
@@ -220,19 +238,24 @@ namespace FCEngine.StandIn
     public class Page
     {
         /// <summary>The pages of an image file; a form feed starts a new page.</summary>
-        public static List<Page> Read( string path, string content )
+        public static List<Page> Read(string path, string content)
         {
-            return content.Split( '\f' ).Select( text => {
+            return content.Split('\f').Select(text =>
+            {
                 var page = new Page { OriginalImagePath = path, Content = text };
-                string[] lines = text.Replace( "\r", "" ).Split( '\n' );
-                for( int n = 0; n < lines.Length; n++ ) {
-                    int colon = lines[n].IndexOf( ':' );
-                    page.Lines.Add( new Line { Top = n * 100,
-                        Label = colon < 0 ? null : lines[n].Substring( 0, colon ).Trim(),
-                        Value = ( colon < 0 ? lines[n] : lines[n].Substring( colon + 1 ) ).Trim() } );
+                string[] lines = text.Replace("\r", "").Split('\n');
+                for (int n = 0; n < lines.Length; n++)
+                {
+                    int colon = lines[n].IndexOf(':');
+                    page.Lines.Add(new Line
+                    {
+                        Top = n * 100,
+                        Label = colon < 0 ? null : lines[n].Substring(0, colon).Trim(),
+                        Value = (colon < 0 ? lines[n] : lines[n].Substring(colon + 1)).Trim()
+                    });
                 }
                 return page;
-            } ).ToList();
+            }).ToList();
         }
 
         public int Id { get { return Index + 1; } }
@@ -241,24 +264,25 @@ namespace FCEngine.StandIn
         public string Content { get; private set; }
         public List<Line> Lines { get; } = new List<Line>();
 
-        public void SetFieldRegion( Field field, Items<Region> regions, bool isModified )
+        public void SetFieldRegion(Field field, Items<Region> regions, bool isModified)
         {
-            field.FieldRegions.RemoveAll( r => r.Page == this );
-            foreach( Region region in regions ) {
-                field.FieldRegions.AddNew( this, region, isModified );
+            field.FieldRegions.RemoveAll(r => r.Page == this);
+            foreach (Region region in regions)
+            {
+                field.FieldRegions.AddNew(this, region, isModified);
             }
         }
 
         /// <summary>The lines that a region covers.</summary>
-        public IEnumerable<Line> LinesIn( Region region )
+        public IEnumerable<Line> LinesIn(Region region)
         {
-            return Lines.Where( l => region.Rectangles.Any( r => r.Top < l.Top + 100 && l.Top < r.Bottom ) );
+            return Lines.Where(l => region.Rectangles.Any(r => r.Top < l.Top + 100 && l.Top < r.Bottom));
         }
     }
 
     public class Field
     {
-        public Field( string name, string fullName, FieldTypeEnum type, FieldDefinition definition )
+        public Field(string name, string fullName, FieldTypeEnum type, FieldDefinition definition)
         {
             Name = name;
             FullName = fullName;
@@ -277,27 +301,33 @@ namespace FCEngine.StandIn
 
         internal IEnumerable<Field> Leaves()
         {
-            IEnumerable<Field> below = Children.Concat( Instances ?? Enumerable.Empty<Field>() ).SelectMany( f => f.Leaves() );
+            IEnumerable<Field> below = Children.Concat(Instances ?? Enumerable.Empty<Field>()).SelectMany(f => f.Leaves());
             return Children.Count == 0 && Instances == null ? new[] { this } : below;
         }
 
-        internal static Field Recognize( FieldDefinition definition, string parentName, List<Line> lines )
+        internal static Field Recognize(FieldDefinition definition, string parentName, List<Line> lines)
         {
-            var field = new Field( definition.Name, parentName + "\\" + definition.Name, definition.Type, definition );
-            if( definition.Type == FieldTypeEnum.FT_Table ) {
-                field.Instances = new FieldInstances( field );
-                foreach( Line line in lines ) {
-                    FieldDefinition column = definition.Children.FirstOrDefault( c => c.Matches( line.Label ) );
-                    if( column == definition.Children[0] ) {
-                        field.Instances.AddNew( -1 );
+            var field = new Field(definition.Name, parentName + "\\" + definition.Name, definition.Type, definition);
+            if (definition.Type == FieldTypeEnum.FT_Table)
+            {
+                field.Instances = new FieldInstances(field);
+                foreach (Line line in lines)
+                {
+                    FieldDefinition column = definition.Children.FirstOrDefault(c => c.Matches(line.Label));
+                    if (column == definition.Children[0])
+                    {
+                        field.Instances.AddNew(-1);
                     }
-                    if( column != null && field.Instances.Count > 0 ) {
-                        field.Instances.Last().Children.First( c => c.Name == column.Name ).Value = new FieldValue( line.Value );
+                    if (column != null && field.Instances.Count > 0)
+                    {
+                        field.Instances.Last().Children.First(c => c.Name == column.Name).Value = new FieldValue(line.Value);
                     }
                 }
-            } else {
-                Line line = lines.FirstOrDefault( l => definition.Matches( l.Label ) );
-                field.Value = new FieldValue( line == null ? "" : line.Value );
+            }
+            else
+            {
+                Line line = lines.FirstOrDefault(l => definition.Matches(l.Label));
+                field.Value = new FieldValue(line == null ? "" : line.Value);
             }
             return field;
         }
@@ -308,15 +338,16 @@ namespace FCEngine.StandIn
     {
         readonly Field table;
 
-        public FieldInstances( Field table ) { this.table = table; }
+        public FieldInstances(Field table) { this.table = table; }
 
-        public Field AddNew( int index )
+        public Field AddNew(int index)
         {
-            var row = new Field( table.Name, table.FullName, table.Type, table.Definition );
-            foreach( FieldDefinition column in table.Definition.Children ) {
-                row.Children.Add( new Field( column.Name, table.FullName + "\\" + column.Name, column.Type, column ) { Value = new FieldValue( "" ) } );
+            var row = new Field(table.Name, table.FullName, table.Type, table.Definition);
+            foreach (FieldDefinition column in table.Definition.Children)
+            {
+                row.Children.Add(new Field(column.Name, table.FullName + "\\" + column.Name, column.Type, column) { Value = new FieldValue("") });
             }
-            Insert( index < 0 ? Count : index, row );
+            Insert(index < 0 ? Count : index, row);
             return row;
         }
     }
@@ -329,20 +360,20 @@ namespace FCEngine.StandIn
 
     public class FieldRegions : Items<FieldRegion>
     {
-        public FieldRegion AddNew( Page page, Region region, bool isModified )
+        public FieldRegion AddNew(Page page, Region region, bool isModified)
         {
             var fieldRegion = new FieldRegion { Page = page, Region = region };
-            Add( fieldRegion );
+            Add(fieldRegion);
             return fieldRegion;
         }
     }
 
     public class FieldValue
     {
-        public FieldValue( string text ) { AsString = text; }
+        public FieldValue(string text) { AsString = text; }
 
         public string AsString { get; }
-        public TextValue AsText { get { return new TextValue( AsString ); } }
-        public DateTime AsDateTime { get { return DateTime.Parse( AsString, System.Globalization.CultureInfo.InvariantCulture ); } }
+        public TextValue AsText { get { return new TextValue(AsString); } }
+        public DateTime AsDateTime { get { return DateTime.Parse(AsString, System.Globalization.CultureInfo.InvariantCulture); } }
     }
 }

@@ -24,22 +24,22 @@ namespace FCEngine.StandIn
     {
         readonly Project project;
 
-        public ClassificationTrainingBatches( Project project ) { this.project = project; }
+        public ClassificationTrainingBatches(Project project) { this.project = project; }
 
         public ClassificationTrainingBatch AddNew()
         {
-            var batch = new ClassificationTrainingBatch( new Batch( project, project.NextBatchId(), null ) );
-            Add( batch );
+            var batch = new ClassificationTrainingBatch(new Batch(project, project.NextBatchId(), null));
+            Add(batch);
             return batch;
         }
     }
 
     public class ClassificationTrainingBatch
     {
-        public ClassificationTrainingBatch( Batch batch )
+        public ClassificationTrainingBatch(Batch batch)
         {
             AsBatch = batch;
-            ClassificationTrainer = new ClassificationTrainer( this );
+            ClassificationTrainer = new ClassificationTrainer(this);
         }
 
         public Batch AsBatch { get; }
@@ -47,24 +47,24 @@ namespace FCEngine.StandIn
         public ClassificationTrainer ClassificationTrainer { get; }
 
         /// <summary>The trained class with most words in common with the page, or null.</summary>
-        internal PageClass Classify( Page page )
+        internal PageClass Classify(Page page)
         {
-            HashSet<string> words = Words( page );
-            return Classes.Where( c => c.Words.Overlaps( words ) ).OrderByDescending( c => c.Words.Count( words.Contains ) ).FirstOrDefault();
+            HashSet<string> words = Words(page);
+            return Classes.Where(c => c.Words.Overlaps(words)).OrderByDescending(c => c.Words.Count(words.Contains)).FirstOrDefault();
         }
 
-        internal static HashSet<string> Words( Page page )
+        internal static HashSet<string> Words(Page page)
         {
-            return new HashSet<string>( Regex.Matches( page.Content.ToLowerInvariant(), @"\p{L}+" ).Cast<Match>().Select( m => m.Value ) );
+            return new HashSet<string>(Regex.Matches(page.Content.ToLowerInvariant(), @"\p{L}+").Cast<Match>().Select(m => m.Value));
         }
     }
 
     public class PageClasses : Items<PageClass>
     {
-        public PageClass AddNew( string name )
+        public PageClass AddNew(string name)
         {
             var pageClass = new PageClass { Name = name };
-            Add( pageClass );
+            Add(pageClass);
             return pageClass;
         }
     }
@@ -85,17 +85,17 @@ namespace FCEngine.StandIn
 
     public class PageClassLinks : Items<PageClassLink>
     {
-        public void AddNew( SectionDefinition section, PageRoleEnum pageRole, DataSetTableRecord record )
+        public void AddNew(SectionDefinition section, PageRoleEnum pageRole, DataSetTableRecord record)
         {
-            Add( new PageClassLink { Section = section, PageRole = pageRole, Record = record } );
+            Add(new PageClassLink { Section = section, PageRole = pageRole, Record = record });
         }
     }
 
     public class ClassificationTrainingDocument
     {
-        public ClassificationTrainingDocument( Document document )
+        public ClassificationTrainingDocument(Document document)
         {
-            ClassificationTrainingPages.AddRange( document.Pages.Select( p => new ClassificationTrainingPage { AsPage = p } ) );
+            ClassificationTrainingPages.AddRange(document.Pages.Select(p => new ClassificationTrainingPage { AsPage = p }));
         }
 
         public DocumentTrainingStateEnum TrainingState { get; set; }
@@ -125,7 +125,7 @@ namespace FCEngine.StandIn
         readonly ClassificationTrainingBatch trainingBatch;
         TrainingResult current;
 
-        public ClassificationTrainer( ClassificationTrainingBatch trainingBatch ) { this.trainingBatch = trainingBatch; }
+        public ClassificationTrainer(ClassificationTrainingBatch trainingBatch) { this.trainingBatch = trainingBatch; }
 
         public event IProcessingEvents_OnProgressEventHandler OnProgress;
         public event IProcessingEvents_OnMessageEventHandler OnMessage;
@@ -139,25 +139,31 @@ namespace FCEngine.StandIn
         /// <summary>Learns the words of the pages marked for training, then tests on the others.</summary>
         public TrainingResults Train()
         {
-            OnMessage?.Invoke( "Training the classifier..." );
-            List<ClassificationTrainingDocument> documents = trainingBatch.AsBatch.Documents.Select( d => d.AsClassificationTrainingDocument ).ToList();
-            foreach( PageClass pageClass in trainingBatch.Classes ) {
+            OnMessage?.Invoke("Training the classifier...");
+            List<ClassificationTrainingDocument> documents = trainingBatch.AsBatch.Documents.Select(d => d.AsClassificationTrainingDocument).ToList();
+            foreach (PageClass pageClass in trainingBatch.Classes)
+            {
                 pageClass.Words.Clear();
             }
             bool terminate = false;
-            for( int i = 0; i < documents.Count && !terminate; i++ ) {
-                if( documents[i].TrainingState == DocumentTrainingStateEnum.DTS_ForTraining ) {
-                    foreach( ClassificationTrainingPage page in documents[i].ClassificationTrainingPages.Where( p => p.ReferenceClass != null ) ) {
-                        page.ReferenceClass.Words.UnionWith( ClassificationTrainingBatch.Words( page.AsPage ) );
+            for (int i = 0; i < documents.Count && !terminate; i++)
+            {
+                if (documents[i].TrainingState == DocumentTrainingStateEnum.DTS_ForTraining)
+                {
+                    foreach (ClassificationTrainingPage page in documents[i].ClassificationTrainingPages.Where(p => p.ReferenceClass != null))
+                    {
+                        page.ReferenceClass.Words.UnionWith(ClassificationTrainingBatch.Words(page.AsPage));
                     }
                 }
-                OnProgress?.Invoke( ( i + 1 ) * 100 / documents.Count, ref terminate );
+                OnProgress?.Invoke((i + 1) * 100 / documents.Count, ref terminate);
             }
-            List<ClassificationTrainingPage> testing = documents.Where( d => d.TrainingState == DocumentTrainingStateEnum.DTS_ForTesting )
-                .SelectMany( d => d.ClassificationTrainingPages ).Where( p => p.ReferenceClass != null ).ToList();
-            var candidate = new TrainingResult {
-                Accuracy = testing.Count == 0 ? 0 : testing.Count( p => trainingBatch.Classify( p.AsPage ) == p.ReferenceClass ) / (double)testing.Count };
-            OnMessage?.Invoke( string.Format( "Classifier trained: {0:P0} of the testing pages classified correctly.", candidate.Accuracy ) );
+            List<ClassificationTrainingPage> testing = documents.Where(d => d.TrainingState == DocumentTrainingStateEnum.DTS_ForTesting)
+                .SelectMany(d => d.ClassificationTrainingPages).Where(p => p.ReferenceClass != null).ToList();
+            var candidate = new TrainingResult
+            {
+                Accuracy = testing.Count == 0 ? 0 : testing.Count(p => trainingBatch.Classify(p.AsPage) == p.ReferenceClass) / (double)testing.Count
+            };
+            OnMessage?.Invoke(string.Format("Classifier trained: {0:P0} of the testing pages classified correctly.", candidate.Accuracy));
             var results = new TrainingResults { CurrentResults = current, CandidateResults = candidate };
             current = candidate;
             return results;

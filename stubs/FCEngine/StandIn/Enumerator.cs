@@ -5,7 +5,7 @@ namespace FCEngine.StandIn
     {
         readonly System.Collections.IEnumerator items;
 
-        public Enumerator( System.Collections.IEnumerator items ) { this.items = items; }
+        public Enumerator(System.Collections.IEnumerator items) { this.items = items; }
 
         public object Current { get { return items.Current; } }
         public bool MoveNext() { return items.MoveNext(); }

@@ -5,7 +5,7 @@ namespace FCEngine.StandIn
 {
     public class Items<T> : List<T>
     {
-        public void DeleteAt( int index ) { RemoveAt( index ); }
+        public void DeleteAt(int index) { RemoveAt(index); }
         public void DeleteAll() { Clear(); }
     }
 }

@@ -11,11 +11,12 @@ namespace FCEngine.StandIn
     {
         int lastBatchId;
 
-        public static Project Open( string path )
+        public static Project Open(string path)
         {
-            var project = JsonConvert.DeserializeObject<Project>( File.ReadAllText( path ) );
+            var project = JsonConvert.DeserializeObject<Project>(File.ReadAllText(path));
             project.Path = path;
-            foreach( DocumentDefinition definition in project.DocumentDefinitions ) {
+            foreach (DocumentDefinition definition in project.DocumentDefinitions)
+            {
                 definition.Attach();
             }
             return project;
@@ -30,19 +31,20 @@ namespace FCEngine.StandIn
 
         public Project()
         {
-            Batches = new Batches( this );
-            FieldsExtractionTrainingBatches = new FieldsExtractionTrainingBatches( this );
-            ClassificationTrainingBatches = new ClassificationTrainingBatches( this );
+            Batches = new Batches(this);
+            FieldsExtractionTrainingBatches = new FieldsExtractionTrainingBatches(this);
+            ClassificationTrainingBatches = new ClassificationTrainingBatches(this);
         }
 
         public BatchTypeParams CreateBatchTypeParams() { return new BatchTypeParams(); }
 
         internal int NextBatchId() { return ++lastBatchId; }
 
-        public void Export( Items<int> batchIds, ExportParams exportParams )
+        public void Export(Items<int> batchIds, ExportParams exportParams)
         {
-            foreach( Batch batch in Batches.Where( b => batchIds == null || batchIds.Contains( b.Id ) ) ) {
-                batch.Export( null, exportParams );
+            foreach (Batch batch in Batches.Where(b => batchIds == null || batchIds.Contains(b.Id)))
+            {
+                batch.Export(null, exportParams);
             }
         }
 
@@ -53,20 +55,20 @@ namespace FCEngine.StandIn
     {
         readonly Project project;
 
-        public Batches( Project project ) { this.project = project; }
+        public Batches(Project project) { this.project = project; }
 
-        public Batch AddNew() { return AddNewEx( null ); }
+        public Batch AddNew() { return AddNewEx(null); }
 
-        public Batch AddNewEx( BatchType type )
+        public Batch AddNewEx(BatchType type)
         {
-            var batch = new Batch( project, project.NextBatchId(), type );
-            Add( batch );
+            var batch = new Batch(project, project.NextBatchId(), type);
+            Add(batch);
             return batch;
         }
 
-        public Batch FindById( int id ) { return this.FirstOrDefault( b => b.Id == id ); }
-        public Batch FindByName( string name ) { return this.FirstOrDefault( b => b.Name == name ); }
-        public void DeleteById( int id ) { RemoveAll( b => b.Id == id ); }
+        public Batch FindById(int id) { return this.FirstOrDefault(b => b.Id == id); }
+        public Batch FindByName(string name) { return this.FirstOrDefault(b => b.Name == name); }
+        public void DeleteById(int id) { RemoveAll(b => b.Id == id); }
     }
 
     public class BatchType
@@ -77,10 +79,10 @@ namespace FCEngine.StandIn
 
     public class BatchTypes : Items<BatchType>
     {
-        public BatchType AddNew( string name, BatchTypeParams batchTypeParams )
+        public BatchType AddNew(string name, BatchTypeParams batchTypeParams)
         {
             var batchType = new BatchType { Name = name, Params = batchTypeParams };
-            Add( batchType );
+            Add(batchType);
             return batchType;
         }
     }
@@ -88,9 +90,9 @@ namespace FCEngine.StandIn
     public class DocumentDefinitions : Items<DocumentDefinition>
     {
         // Changes take effect at once: check-out is not modelled.
-        public void CheckOut( DocumentDefinition definition ) { }
-        public void CheckIn( DocumentDefinition definition ) { }
-        public void UndoCheckout( DocumentDefinition definition ) { }
+        public void CheckOut(DocumentDefinition definition) { }
+        public void CheckIn(DocumentDefinition definition) { }
+        public void UndoCheckout(DocumentDefinition definition) { }
     }
 
     public class DocumentDefinition
@@ -98,11 +100,12 @@ namespace FCEngine.StandIn
         public string Name { get; set; }
         public Items<SectionDefinition> Sections { get; } = new Items<SectionDefinition>();
         public DataSets DataSets { get; } = new DataSets();
-        [JsonIgnore] public bool IsValid { get { return Sections.All( s => s.NlpModels.IsValid ); } }
+        [JsonIgnore] public bool IsValid { get { return Sections.All(s => s.NlpModels.IsValid); } }
 
         internal void Attach()
         {
-            foreach( SectionDefinition section in Sections ) {
+            foreach (SectionDefinition section in Sections)
+            {
                 section.DocumentDefinition = this;
             }
         }
@@ -128,22 +131,22 @@ namespace FCEngine.StandIn
         public Items<string> Labels { get; } = new Items<string>();
 
         /// <summary>Whether a line's label names this field: its name or a taught label, case and spaces ignored.</summary>
-        public bool Matches( string label )
+        public bool Matches(string label)
         {
-            return label != null && ( Normalize( label ) == Normalize( Name ) || Labels.Any( l => Normalize( l ) == Normalize( label ) ) );
+            return label != null && (Normalize(label) == Normalize(Name) || Labels.Any(l => Normalize(l) == Normalize(label)));
         }
 
-        internal static string Normalize( string text )
+        internal static string Normalize(string text)
         {
-            return new string( text.Where( c => !char.IsWhiteSpace( c ) ).ToArray() ).ToLowerInvariant();
+            return new string(text.Where(c => !char.IsWhiteSpace(c)).ToArray()).ToLowerInvariant();
         }
     }
 
     public class DataSets : Items<DataSet>
     {
-        public DataSet Find( string sectionName, string dataSetName )
+        public DataSet Find(string sectionName, string dataSetName)
         {
-            return this.FirstOrDefault( d => ( d.Section ?? "" ) == sectionName && d.Name == dataSetName );
+            return this.FirstOrDefault(d => (d.Section ?? "") == sectionName && d.Name == dataSetName);
         }
     }
 
@@ -152,7 +155,7 @@ namespace FCEngine.StandIn
         public string Section { get; set; }
         public string Name { get; set; }
         public Items<string> Columns { get; } = new Items<string>();
-        [JsonProperty( "Records" )] public DataSetTableRecords TableRecords { get; } = new DataSetTableRecords();
+        [JsonProperty("Records")] public DataSetTableRecords TableRecords { get; } = new DataSetTableRecords();
     }
 
     public class DataSetTableRecords : Items<DataSetTableRecord>
@@ -160,25 +163,26 @@ namespace FCEngine.StandIn
         public DataSetTableRecord AddNew()
         {
             var record = new DataSetTableRecord();
-            Add( record );
+            Add(record);
             return record;
         }
 
-        public object Commit( object callback ) { return null; }
+        public object Commit(object callback) { return null; }
 
         /// <summary>The records any of whose values equals the query, case ignored.</summary>
-        public DataSetTableRecords LookUp( string query )
+        public DataSetTableRecords LookUp(string query)
         {
             var found = new DataSetTableRecords();
-            found.AddRange( this.Where( r => r.Values.Any( v => string.Equals( v, query, System.StringComparison.OrdinalIgnoreCase ) ) ) );
+            found.AddRange(this.Where(r => r.Values.Any(v => string.Equals(v, query, System.StringComparison.OrdinalIgnoreCase))));
             return found;
         }
     }
 
     public class DataSetTableRecord : System.Collections.Generic.Dictionary<string, string>
     {
-        public new string this[string name] {
-            get { string value; return TryGetValue( name, out value ) ? value : null; }
+        public new string this[string name]
+        {
+            get { string value; return TryGetValue(name, out value) ? value : null; }
             set { base[name] = value; }
         }
     }

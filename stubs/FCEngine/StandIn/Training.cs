@@ -10,29 +10,29 @@ namespace FCEngine.StandIn
     {
         readonly Project project;
 
-        public FieldsExtractionTrainingBatches( Project project ) { this.project = project; }
+        public FieldsExtractionTrainingBatches(Project project) { this.project = project; }
 
-        public FieldsExtractionTrainingBatch Find( SectionDefinition section, DataSetTableRecord record )
+        public FieldsExtractionTrainingBatch Find(SectionDefinition section, DataSetTableRecord record)
         {
-            return this.FirstOrDefault( b => b.Section == section && b.Record == record );
+            return this.FirstOrDefault(b => b.Section == section && b.Record == record);
         }
 
-        public FieldsExtractionTrainingBatch AddNew( SectionDefinition section, DataSetTableRecord record )
+        public FieldsExtractionTrainingBatch AddNew(SectionDefinition section, DataSetTableRecord record)
         {
-            var batch = new FieldsExtractionTrainingBatch( new Batch( project, project.NextBatchId(), null ), section, record );
-            Add( batch );
+            var batch = new FieldsExtractionTrainingBatch(new Batch(project, project.NextBatchId(), null), section, record);
+            Add(batch);
             return batch;
         }
     }
 
     public class FieldsExtractionTrainingBatch
     {
-        public FieldsExtractionTrainingBatch( Batch batch, SectionDefinition section, DataSetTableRecord record )
+        public FieldsExtractionTrainingBatch(Batch batch, SectionDefinition section, DataSetTableRecord record)
         {
             Batch = batch;
             Section = section;
             Record = record;
-            FieldsExtractionTrainer = new FieldsExtractionTrainer( this );
+            FieldsExtractionTrainer = new FieldsExtractionTrainer(this);
         }
 
         public Batch Batch { get; }
@@ -46,7 +46,7 @@ namespace FCEngine.StandIn
     {
         readonly FieldsExtractionTrainingBatch trainingBatch;
 
-        public FieldsExtractionTrainer( FieldsExtractionTrainingBatch trainingBatch ) { this.trainingBatch = trainingBatch; }
+        public FieldsExtractionTrainer(FieldsExtractionTrainingBatch trainingBatch) { this.trainingBatch = trainingBatch; }
 
         /// <summary>
         /// Teaches each field with regions the label of the first labelled line that each region
@@ -54,12 +54,16 @@ namespace FCEngine.StandIn
         /// </summary>
         public void Train()
         {
-            foreach( Document document in trainingBatch.Batch.Documents.Where( d => d.Sections != null ) ) {
-                foreach( Field field in document.Sections.SelectMany( s => s.Leaves() ) ) {
-                    foreach( FieldRegion region in field.FieldRegions ) {
-                        Line line = region.Page.LinesIn( region.Region ).FirstOrDefault( l => l.Label != null );
-                        if( line != null && !field.Definition.Matches( line.Label ) ) {
-                            field.Definition.Labels.Add( line.Label );
+            foreach (Document document in trainingBatch.Batch.Documents.Where(d => d.Sections != null))
+            {
+                foreach (Field field in document.Sections.SelectMany(s => s.Leaves()))
+                {
+                    foreach (FieldRegion region in field.FieldRegions)
+                    {
+                        Line line = region.Page.LinesIn(region.Region).FirstOrDefault(l => l.Label != null);
+                        if (line != null && !field.Definition.Matches(line.Label))
+                        {
+                            field.Definition.Labels.Add(line.Label);
                         }
                     }
                 }
@@ -75,10 +79,12 @@ namespace FCEngine.StandIn
         public SegmentationModelHandler SegmentationModelHandler { get; } = new SegmentationModelHandler();
         public ExtractionModels ExtractionModels { get; } = new ExtractionModels();
 
-        public bool IsValid {
-            get {
-                return SegmentationModelHandler.Models.Concat( ExtractionModels ).All( m => m.ResultFields.Count > 0 && !m.ResultFields.Contains( null ) )
-                    && ExtractionModels.All( m => m.Source != null );
+        public bool IsValid
+        {
+            get
+            {
+                return SegmentationModelHandler.Models.Concat(ExtractionModels).All(m => m.ResultFields.Count > 0 && !m.ResultFields.Contains(null))
+                    && ExtractionModels.All(m => m.Source != null);
             }
         }
     }
@@ -93,20 +99,20 @@ namespace FCEngine.StandIn
     {
         public Items<NlpModel> Models { get; } = new Items<NlpModel>();
 
-        public NlpModel AddNewSegmentationModel( string name, Language language )
+        public NlpModel AddNewSegmentationModel(string name, Language language)
         {
             var model = new NlpModel();
-            Models.Add( model );
+            Models.Add(model);
             return model;
         }
     }
 
     public class ExtractionModels : Items<NlpModel>
     {
-        public NlpModel AddNew( string name, FieldDefinition source, Language language )
+        public NlpModel AddNew(string name, FieldDefinition source, Language language)
         {
             var model = new NlpModel { Source = source };
-            Add( model );
+            Add(model);
             return model;
         }
     }
