@@ -73,9 +73,10 @@ namespace FCEngine
                 object result = method.DeclaringType == typeof(object)
                     ? method.Invoke(model, args)
                     : Call(method, args);
+                ParameterInfo[] parameters = method.GetParameters();
                 for (int i = 0; i < args.Length; i++)
                 {
-                    args[i] = Wrap(args[i], method.GetParameters()[i].ParameterType.GetElementType() ?? typeof(object));
+                    args[i] = Wrap(args[i], parameters[i].ParameterType.GetElementType() ?? typeof(object));
                 }
                 return new ReturnMessage(Wrap(result, method.ReturnType), args, args.Length, call.LogicalCallContext, call);
             }
