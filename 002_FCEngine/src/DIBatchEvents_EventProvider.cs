@@ -448,6 +448,19 @@ namespace FCEngine
 		
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (DIBatchEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			// Calls this instance's non-public Finalize through reflection. The next line then
 			// stops the garbage collector from running it a second time.
 			this.GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);

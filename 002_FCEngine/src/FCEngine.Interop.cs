@@ -574,6 +574,28 @@ namespace FCEngine
 
 		public void Dispose()
 		{
+			bool lockTaken = false;
+			try
+			{
+				Monitor.Enter((object)this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IBatchEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					Monitor.Exit((object)this);
+				}
+			}
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
@@ -808,6 +830,28 @@ namespace FCEngine
 
 		public void Dispose()
 		{
+			bool lockTaken = false;
+			try
+			{
+				Monitor.Enter((object)this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					foreach (DIScanManagerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					Monitor.Exit((object)this);
+				}
+			}
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}
@@ -944,6 +988,28 @@ namespace FCEngine
 
 		public void Dispose()
 		{
+			bool lockTaken = false;
+			try
+			{
+				Monitor.Enter((object)this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					foreach (ICollectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					Monitor.Exit((object)this);
+				}
+			}
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize((object)this);
 		}

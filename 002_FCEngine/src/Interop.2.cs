@@ -392,6 +392,31 @@ namespace FCEngine
 
 		public void Dispose()
 		{
+			bool lockTaken = false;
+			try
+			{
+				Monitor.Enter(this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+					{
+						foreach (IProcessingEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						m_aEventSinkHelpers = null;
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					Monitor.Exit(this);
+				}
+			}
 			// Calls the base Object.Finalize through reflection, then suppresses the finaliser so
 			// it does not run a second time.
 			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);

@@ -349,6 +349,19 @@ namespace FCEngine
         #region Dispose
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (DIProcessingEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
@@ -486,6 +499,19 @@ namespace FCEngine
         #region Dispose
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (DICollectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
@@ -679,6 +705,19 @@ namespace FCEngine
         #region Dispose
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IScanManagerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
