@@ -90,5 +90,19 @@ namespace Samples.Tests
                     Directory.GetFiles(Path.Combine(workingDir, "Form_" + variant)).Select(Path.GetFileName).OrderBy(n => n));
             }
         }
+
+        [Fact]
+        public void ClassificationSkipsImagesOfNoKnownClass()
+        {
+            string output = Sample.RunOnCopy("Classification", samples =>
+            {
+                foreach (string image in Directory.GetFiles(Path.Combine(samples, "SampleImages", "Classification", "All")))
+                {
+                    File.WriteAllText(image, "Zzz: 42");
+                }
+            });
+            Assert.Contains("Test images have been sorted successfully.", output);
+            Assert.DoesNotContain("Unhandled", output);
+        }
     }
 }

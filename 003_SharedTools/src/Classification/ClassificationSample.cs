@@ -189,9 +189,12 @@ namespace Classification
                     // The variant id is read from the section's VariantId text field. It is read
                     // once per page, although it depends only on the document.
                     string currentDocVariantId = FieldHelper.GetTextFieldValue(document, sectionDefinition.Name + "\\VariantId");
-                    // Find returns null when no variant has this id, and the next line then throws
-                    // a NullReferenceException.
+                    // Find returns null when no variant has this id, and such a page is skipped.
                     Variant currentDocVariant = sectionVariants.Find(x => x.VariantId == currentDocVariantId);
+                    if (currentDocVariant == null)
+                    {
+                        continue;
+                    }
                     string variantFolder = Path.Combine(samplesFolder, WorkingDirectory, sectionDefinition.Name + "_" + currentDocVariant.Name);
                     string destinationPath = Path.Combine(variantFolder, Path.GetFileName(page.OriginalImagePath));
 
