@@ -256,6 +256,23 @@ namespace SharedTools
             int result = 0;
             foreach (IField field in fields)
             {
+                IFieldInstances instances = field.Instances;
+                if (instances != null)
+                {
+                    foreach (IField instance in instances)
+                    {
+                        IFields instanceChildren = instance.Children;
+                        if (instanceChildren != null && instanceChildren.Count > 0)
+                        {
+                            result += CalculateFoundFieldsInChildren(instanceChildren);
+                        }
+                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
+                        {
+                            result++;
+                        }
+                    }
+                    continue;
+                }
                 IFields children = field.Children;
                 // Only leaf fields are counted; a group with children adds what its children add,
                 // never itself.

@@ -262,6 +262,23 @@ namespace SharedTools
             int foundFieldNUmber = 0;
             foreach(IField field in fields)
             {
+                IFieldInstances instances = field.Instances;
+                if (instances != null)
+                {
+                    foreach (IField instance in instances)
+                    {
+                        IFields instanceChildren = instance.Children;
+                        if (instanceChildren != null && instanceChildren.Count > 0)
+                        {
+                            foundFieldNUmber += CalculateFoundFieldsInChildren(instanceChildren);
+                        }
+                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
+                        {
+                            foundFieldNUmber++;
+                        }
+                    }
+                    continue;
+                }
                 IFields children = field.Children;
                 // An empty Children collection is treated like null, so that field counts as a
                 // leaf.

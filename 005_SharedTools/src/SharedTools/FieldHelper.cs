@@ -231,6 +231,23 @@ namespace SharedTools
             int foundFieldsNum = 0;
             foreach (IField field in fields)
             {
+                IFieldInstances instances = field.Instances;
+                if (instances != null)
+                {
+                    foreach (IField instance in instances)
+                    {
+                        IFields instanceChildren = instance.Children;
+                        if (instanceChildren != null && instanceChildren.Count > 0)
+                        {
+                            foundFieldsNum += CalculateFoundFieldsInChildren(instanceChildren);
+                        }
+                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
+                        {
+                            foundFieldsNum++;
+                        }
+                    }
+                    continue;
+                }
                 IFields children = field.Children;
                 if (children != null && children.Count > 0)
                 {

@@ -214,6 +214,19 @@ namespace SharedTools
 
             foreach (IField field in fields)
             {
+                var instances = field.Instances;
+                if (instances != null)
+                {
+                    foreach (IField instance in instances)
+                    {
+                        var instanceChildren = instance.Children;
+                        if (instanceChildren != null && instanceChildren.Count > 0)
+                            result += CalculateFoundFieldsInChildren(instanceChildren);
+                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
+                            result++;
+                    }
+                    continue;
+                }
                 var children = field.Children;
                 if (children != null && children.Count > 0)
                 {

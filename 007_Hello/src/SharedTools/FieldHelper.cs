@@ -233,6 +233,23 @@ namespace SharedTools
 
             foreach (IField childField in fields)
             {
+                FCEngine.IFieldInstances instances = childField.Instances;
+                if (instances != null)
+                {
+                    foreach (IField instance in instances)
+                    {
+                        FCEngine.IFields instanceChildren = instance.Children;
+                        if (instanceChildren != null && instanceChildren.Count > 0)
+                        {
+                            foundFields += CalculateFoundFieldsInChildren(instanceChildren);
+                        }
+                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
+                        {
+                            foundFields++;
+                        }
+                    }
+                    continue;
+                }
                 FCEngine.IFields childFieldChildren = childField.Children;
                 // Fields with children are never counted themselves, only their leaves, so a
                 // filled group adds its filled leaves and not itself.

@@ -258,6 +258,23 @@ namespace SharedTools
 
             foreach (IField childField in fields)
             {
+                IFieldInstances instances = childField.Instances;
+                if (instances != null)
+                {
+                    foreach (IField instance in instances)
+                    {
+                        IFields instanceChildren = instance.Children;
+                        if (instanceChildren != null && instanceChildren.Count > 0)
+                        {
+                            result += CalculateFoundFieldsInChildren(instanceChildren);
+                        }
+                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
+                        {
+                            result++;
+                        }
+                    }
+                    continue;
+                }
                 IFields children = childField.Children;
                 if (children != null && children.Count > 0)
                 {
