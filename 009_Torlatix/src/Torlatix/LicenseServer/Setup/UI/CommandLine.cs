@@ -32,9 +32,9 @@ namespace Torlatix.LicenseServer.Setup.UI
             // On a later run the method returns whatever the flag held from an earlier call.
             if (firstInstall)
             {
-                // When no INSTALLDIR is given, the location becomes empty, not the model's current
+                // When no INSTALLDIR is given, the location keeps the model's current
                 // value.
-                model.Location = ExtractStringValue("INSTALLDIR", String.Empty);
+                model.Location = ExtractStringValue("INSTALLDIR", model.Location);
                 model.LicenseDataDir = ExtractStringValue("LICENSEDATADIR", model.LicenseDataDir);
                 // Custom mode is on whenever a folder remains after parsing, whether it came from
                 // the argument or was already in the model.
