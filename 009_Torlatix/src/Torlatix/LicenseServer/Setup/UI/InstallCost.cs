@@ -32,6 +32,7 @@ namespace Torlatix.LicenseServer.Setup.UI
             }
 
             this.drives = new Dictionary<IO.DriveInfo, long>();
+            this.installDrive = null;
 
             // Paths are reduced to their roots so they match DriveInfo.Name, such as "C:\".
             string rootOfWindowsPath = IO.Path.GetPathRoot(new IO.FileInfo(Environment.SystemDirectory).FullName);
@@ -45,12 +46,12 @@ namespace Torlatix.LicenseServer.Setup.UI
                     this.drives.Add(this.windowsDrive, 0);
                 }
 
-                if (drive.Name.Equals(rootOfInstallDirPath))
+                if (drive.Name.Equals(rootOfInstallDirPath, StringComparison.OrdinalIgnoreCase))
                 {
                     this.installDrive = drive;
                     // When both roots match, the drive is added once; adding it twice would throw
                     // on the duplicate key.
-                    if (!rootOfInstallDirPath.Equals(rootOfWindowsPath))
+                    if (!rootOfInstallDirPath.Equals(rootOfWindowsPath, StringComparison.OrdinalIgnoreCase))
                     {
                         this.drives.Add(this.installDrive, 0);
                     }
@@ -66,7 +67,7 @@ namespace Torlatix.LicenseServer.Setup.UI
             if (package.Equals("LicenseServer"))
             {
                 this.drives[this.windowsDrive] += packageInstalledSize;
-                if (this.installDrive != this.windowsDrive)
+                if (this.installDrive != null && this.installDrive != this.windowsDrive)
                 {
                     this.drives[this.installDrive] += packageInstalledSize;
                 }
