@@ -35,8 +35,14 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
         {
             this.Log(LogLevel.Verbose, "Loaded");
 
-            // Handlers are attached on every Loaded and never detached, so reloading this page
-            // adds a second set and each plan event is then handled twice.
+            // Handlers are attached on every Loaded; any earlier attachment by this page is
+            // removed first, so each plan event is handled once.
+            App.PlanBegin -= App_PlanBegin;
+            App.PlanPackageBegin -= App_PlanPackageBegin;
+            App.PlanMsiFeature -= App_PlanMsiFeature;
+            App.PlanPackageComplete -= App_PlanPackageComplete;
+            App.PlanComplete -= App_PlanComplete;
+            App.PlanRelatedBundle -= App_PlanRelatedBundle;
             App.PlanBegin += App_PlanBegin;
             App.PlanPackageBegin += App_PlanPackageBegin;
             App.PlanMsiFeature += App_PlanMsiFeature;

@@ -29,12 +29,18 @@ namespace Torlatix.LicenseServer.Setup.UI
         }
 
         /// <summary>
-        /// Plan handlers are attached on every Loaded before planning starts; loading the page
-        /// again attaches the handlers again, and they are never detached.
+        /// Plan handlers are attached on every Loaded before planning starts; any earlier
+        /// attachment by this page is removed first, so each handler is attached once.
         /// </summary>
         private void PlanPage_Loaded(object sender, RoutedEventArgs e)
         {
             this.Log(WixExtend.LogLevel.Verbose, "Loaded");
+            App.PlanBegin -= App_PlanBegin;
+            App.PlanPackageBegin -= App_PlanPackageBegin;
+            App.PlanMsiFeature -= App_PlanMsiFeature;
+            App.PlanPackageComplete -= App_PlanPackageComplete;
+            App.PlanComplete -= App_PlanComplete;
+            App.PlanRelatedBundle -= App_PlanRelatedBundle;
             App.PlanBegin += App_PlanBegin;
             App.PlanPackageBegin += App_PlanPackageBegin;
             App.PlanMsiFeature += App_PlanMsiFeature;
