@@ -251,7 +251,7 @@ namespace Torlatix.LicenseServer.Setup.UI
                     () => model.IsVirtualMachineDetected && !model.IsProductInstalled),
 
                 new Tuple<Type, Func<bool>>(typeof(FeaturePage), 
-                    () => model.InstallAction == LaunchAction.Unknown),
+                    () => model.InstallAction == LaunchAction.Unknown && !model.IsProductInstalled),
                 
                 new Tuple<Type, Func<bool>>(typeof(RepairPage), 
                     () => model.InstallAction == LaunchAction.Repair || model.IsBundleUpgradeRequired),
