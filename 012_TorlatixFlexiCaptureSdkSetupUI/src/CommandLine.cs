@@ -58,11 +58,14 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
         internal void DeveloperArgsToModel(InstallModel model)
         {
             model.Location = ExtractStringValue("INSTALLDIR", string.Empty);
-            // With no INSTALLDIR, the folder is built from ProgramW6432. For example, "C:\Program
+            // With no INSTALLDIR, the folder is built from ProgramW6432, or from the standard
+            // Program Files folder on a 32-bit OS. For example, "C:\Program
             // Files" gives "C:\Program Files\TORLATIX SDK\12\FlexiCapture SDK".
             if ( string.IsNullOrEmpty(model.Location) )
             {
-                string pathX64 = Environment.GetEnvironmentVariable("ProgramW6432");
+                string pathX64 = Environment.Is64BitOperatingSystem
+                    ? Environment.GetEnvironmentVariable("ProgramW6432")
+                    : Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
                 model.Location = Path.Combine(pathX64, "TORLATIX SDK", "12", "FlexiCapture SDK");
             }
             model.ServerLocation = ExtractStringValue("SERVERNAME", model.ServerLocation);

@@ -219,10 +219,11 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
                     {
                         if (string.IsNullOrEmpty(Location))//если разработчик (нет инфы о пути в ар)
                         {
-                            string ProgramW6432 = Environment.GetEnvironmentVariable("ProgramW6432");
-                            // Falls back to the fixed developer install path under ProgramW6432.
-                            // If that variable is missing, Path.Combine throws and the message
-                            // becomes ErrorMessage.
+                            string ProgramW6432 = Environment.Is64BitOperatingSystem
+                                ? Environment.GetEnvironmentVariable("ProgramW6432")
+                                : Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+                            // Falls back to the fixed developer install path under ProgramW6432,
+                            // or under the standard Program Files folder on a 32-bit OS.
                             InstallModel.Location = System.IO.Path.Combine(ProgramW6432, "TORLATIX SDK", "12", "FlexiCapture SDK");
                         }
 
