@@ -109,7 +109,7 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
             }
             subDirFullPathInfo.Create();
             // The ancestor that already existed is never deleted, even when it is empty.
-            while (IsEmptyDirectory(subDirFullPathInfo) && !subDirFullPathInfo.Equals(existingFullPath))
+            while (IsEmptyDirectory(subDirFullPathInfo) && !PathsEqual(subDirFullPathInfo.FullName, existingFullPath.FullName))
             {
                 subDirFullPathInfo.Delete();
                 subDirFullPathInfo = subDirFullPathInfo.Parent;

@@ -49,5 +49,17 @@ namespace Samples.Tests
             Assert.False(valid(new string('0', 21)));
             Assert.False(valid(new string('0', 19) + "-"));
         }
+
+        [Fact]
+        public void SdkSetupPathCheckLeavesAnExistingEmptyFolder()
+        {
+            string existing = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            Resource("Sdk", "Torlatix.FlexiCaptureSdk.Setup.UI", "Torlatix.FlexiCaptureSdk.Setup.UI.FileSystem")
+                .GetMethod("CheckPathValid", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { Path.Combine(existing, "TORLATIX SDK", "12"), false });
+            Assert.True(Directory.Exists(existing));
+            Assert.Empty(Directory.GetFileSystemEntries(existing));
+            Directory.Delete(existing);
+        }
     }
 }
