@@ -97,10 +97,9 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
         }
 
         /// <summary>
-        /// Static, so every UiStateProcessor adds into the same table; constructing a second
-        /// instance calls Dictionary.Add on existing keys and throws.
+        /// Per instance, so each UiStateProcessor builds its own table bound to its own model.
         /// </summary>
-        private static readonly ConditionExitsTable<State, Tuple<Type, Func<bool>>> Transitions =
+        private readonly ConditionExitsTable<State, Tuple<Type, Func<bool>>> Transitions =
             new ConditionExitsTable<State, Tuple<Type, Func<bool>>>();
 
         private void AddTransition(Type current, PageExit exit,

@@ -104,10 +104,9 @@ namespace Torlatix.LicenseServer.Setup.UI
         }
 
         /// <summary>
-        /// Static, so every UiStateProcessor shares one table. A second instance would register the
-        /// same keys again, and the list overload would throw on the duplicate key.
+        /// Per instance, so each UiStateProcessor builds its own table bound to its own model.
         /// </summary>
-        private static readonly ConditionExitsTable<State, Tuple<Type, Func<bool>>> Transitions =
+        private readonly ConditionExitsTable<State, Tuple<Type, Func<bool>>> Transitions =
             new ConditionExitsTable<State, Tuple<Type, Func<bool>>>();
 
         private void AddTransition(
