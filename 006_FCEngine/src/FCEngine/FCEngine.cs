@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Reflection;
-using CustomMemberDispIdAttribute = System.Runtime.InteropServices.DispIdAttribute;
 
 namespace FCEngine
 {
@@ -19,11 +18,11 @@ namespace FCEngine
 		/// <summary>
 		/// Dispid 0 is the default member, so the getter and the setter share one id.
 		/// </summary>
-		[CustomMemberDispId(0), IndexerName("Element")]
-		int this[[In] int Index] { [CustomMemberDispId(0)] get; [CustomMemberDispId(0)][param: In] set; }
+		[DispId(0), IndexerName("Element")]
+		int this[[In] int Index] { [DispId(0)] get; [DispId(0)][param: In] set; }
 
-		[CustomMemberDispId(2)]
-		int Count { [CustomMemberDispId(2)] get; }
+		[DispId(2)]
+		int Count { [DispId(2)] get; }
 	}
 
 	[ComImport, Guid("C0001004-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -32,21 +31,21 @@ namespace FCEngine
 		/// <summary>
 		/// Current is returned as a VARIANT, so callers must cast it to the interface they expect.
 		/// </summary>
-		[CustomMemberDispId(1)]
-		object Current { [CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Struct)] get; }
+		[DispId(1)]
+		object Current { [DispId(1)][return: MarshalAs(UnmanagedType.Struct)] get; }
 
-		[CustomMemberDispId(2)]
+		[DispId(2)]
 		bool MoveNext();
 	}
 
 	[ComImport, Guid("C0002016-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IFieldValue
 	{
-		[CustomMemberDispId(2)]
-		string AsString { [CustomMemberDispId(2)][return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(2)]
+		string AsString { [DispId(2)][return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[CustomMemberDispId(10)]
-		IText AsText { [CustomMemberDispId(10)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(10)]
+		IText AsText { [DispId(10)][return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	[ComImport, Guid("C0002017-0000-4ae2-b6df-b9c873e9b78e"), DefaultMember("Element"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -56,35 +55,35 @@ namespace FCEngine
 		/// The "new" keyword hides IEnumerable.GetEnumerator so that the engine's own IEnumerator
 		/// at dispid 1 is used.
 		/// </summary>
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(1)][return: MarshalAs(UnmanagedType.Interface)]
 		new IEnumerator GetEnumerator();
 	}
 
 	[ComImport, Guid("C0002031-0000-4ae2-b6df-b9c873e9b78e"), DefaultMember("Element"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IFieldDefinitions : IEnumerable
 	{
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(1)][return: MarshalAs(UnmanagedType.Interface)]
 		new IEnumerator GetEnumerator();
 
-		[CustomMemberDispId(2)]
-		int Count { [CustomMemberDispId(2)] get; }
+		[DispId(2)]
+		int Count { [DispId(2)] get; }
 	}
 
 	// 필드 정의
 	[ComImport, Guid("C0002018-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IFieldDefinition
 	{
-		[CustomMemberDispId(2)]
-		string Name { [CustomMemberDispId(2)][return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(2)]
+		string Name { [DispId(2)][return: MarshalAs(UnmanagedType.BStr)] get; }
 
-		[CustomMemberDispId(18)]
-		IFieldDefinitions Children { [CustomMemberDispId(18)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(18)]
+		IFieldDefinitions Children { [DispId(18)][return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	[ComImport, Guid("C00020E3-0000-4ae2-b6df-b9c873e9b78e"), DefaultMember("Element"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IFieldRegions : IEnumerable
 	{
-		[CustomMemberDispId(4)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(4)][return: MarshalAs(UnmanagedType.Interface)]
 		IFieldRegion AddNew([In, MarshalAs(UnmanagedType.Interface)] IPage Page, [In, MarshalAs(UnmanagedType.Interface)] IRegion Region, [In] bool IsModified);
 	}
 
@@ -122,33 +121,33 @@ namespace FCEngine
 	[ComImport, Guid("C0002013-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IImageGroupingParams
 	{
-		[CustomMemberDispId(1)]
-		PagesGroupingEnum GroupingRule { [CustomMemberDispId(1)] get; [CustomMemberDispId(1)][param: In] set; }
+		[DispId(1)]
+		PagesGroupingEnum GroupingRule { [DispId(1)] get; [DispId(1)][param: In] set; }
 	}
 
 	// 문서 엔진
 	[ComImport, Guid("C0002000-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IEngine
 	{
-		[CustomMemberDispId(1)]
-		MessagesLanguageEnum MessagesLanguage { [CustomMemberDispId(1)] get; [CustomMemberDispId(1)][param: In] set; }
+		[DispId(1)]
+		MessagesLanguageEnum MessagesLanguage { [DispId(1)] get; [DispId(1)][param: In] set; }
 
-		[CustomMemberDispId(5)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(5)][return: MarshalAs(UnmanagedType.Interface)]
 		IStringsCollection CreateStringsCollection();
 
-		[CustomMemberDispId(6)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(6)][return: MarshalAs(UnmanagedType.Interface)]
 		IIntsCollection CreateIntsCollection();
 
-		[CustomMemberDispId(12)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(12)][return: MarshalAs(UnmanagedType.Interface)]
 		IImageGroupingParams CreateImageGroupingParams();
 
-		[CustomMemberDispId(15)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(15)][return: MarshalAs(UnmanagedType.Interface)]
 		IRegion CreateRegion();
 
-		[CustomMemberDispId(53)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(53)][return: MarshalAs(UnmanagedType.Interface)]
 		IRegionsCollection CreateRegionsCollection();
 
-		[CustomMemberDispId(56)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(56)][return: MarshalAs(UnmanagedType.Interface)]
 		IProject CreateInvoiceProject([In, MarshalAs(UnmanagedType.BStr)] string ProjectPath, [In] InvoiceProjectTypeEnum ProjectType);
 	}
 
@@ -156,21 +155,21 @@ namespace FCEngine
 	[ComImport, Guid("C000206B-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IEngineLoader
 	{
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(1)][return: MarshalAs(UnmanagedType.Interface)]
 		IEngine GetEngine();
 
 		/// <summary>
 		/// A dual interface exposes vtable slots in the order members are declared, so inserting a
 		/// member here shifts every call that follows it.
 		/// </summary>
-		[CustomMemberDispId(3)]
-		string CustomerProjectId { [CustomMemberDispId(3)][return: MarshalAs(UnmanagedType.BStr)] get; [CustomMemberDispId(3)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(3)]
+		string CustomerProjectId { [DispId(3)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(3)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-		[CustomMemberDispId(4)]
-		string LicensePath { [CustomMemberDispId(4)][return: MarshalAs(UnmanagedType.BStr)] get; [CustomMemberDispId(4)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(4)]
+		string LicensePath { [DispId(4)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(4)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-		[CustomMemberDispId(5)]
-		string LicensePassword { [CustomMemberDispId(5)][return: MarshalAs(UnmanagedType.BStr)] get; [CustomMemberDispId(5)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(5)]
+		string LicensePassword { [DispId(5)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(5)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 	}
 
 	/// <summary>
@@ -179,49 +178,49 @@ namespace FCEngine
 	[ComImport, Guid("C000200B-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Id")]
 	public interface IDocument
 	{
-		[CustomMemberDispId(0)]
-		int Id { [CustomMemberDispId(0)] get; }
+		[DispId(0)]
+		int Id { [DispId(0)] get; }
 
-		[CustomMemberDispId(1)]
-		string Title { [CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.BStr)] get; [CustomMemberDispId(1)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(1)]
+		string Title { [DispId(1)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-		[CustomMemberDispId(3)]
-		IFields Sections { [CustomMemberDispId(3)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(3)]
+		IFields Sections { [DispId(3)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
-		[CustomMemberDispId(4)]
-		IPages Pages { [CustomMemberDispId(4)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(4)]
+		IPages Pages { [DispId(4)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		/// <summary>
 		/// Open asks for write access by default; passing false requests read-only access.
 		/// </summary>
-		[CustomMemberDispId(11)]
+		[DispId(11)]
 		void Open([In] bool WriteAccess = true);
 
 		/// <summary>
 		/// Close saves changes by default, which is why the training loop passes false explicitly.
 		/// </summary>
-		[CustomMemberDispId(13)]
+		[DispId(13)]
 		void Close([In] bool SaveChanges = true);
 	}
 
 	[ComImport, Guid("C000200C-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IDocuments : IEnumerable
 	{
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(1)][return: MarshalAs(UnmanagedType.Interface)]
 		new IEnumerator GetEnumerator();
 
-		[CustomMemberDispId(0), IndexerName("Element")]
-		IDocument this[[In] int Index] { [CustomMemberDispId(0)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(0), IndexerName("Element")]
+		IDocument this[[In] int Index] { [DispId(0)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
-		[CustomMemberDispId(6)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(6)][return: MarshalAs(UnmanagedType.Interface)]
 		IDocument FindById([In] int Id);
 	}
 
 	[ComImport, Guid("C0002004-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IDocumentDefinition
 	{
-		[CustomMemberDispId(18)]
-		IDataSets DataSets { [CustomMemberDispId(18)][return: MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(18)]
+		IDataSets DataSets { [DispId(18)][return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 
 	[ComImport, Guid("C00020CE-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -231,14 +230,14 @@ namespace FCEngine
 		/// Records are indexed by field name and return the field as a string, so a lookup such as
 		/// "doc_param" yields text.
 		/// </summary>
-		[CustomMemberDispId(1), IndexerName("Field")]
-		string this[[In, MarshalAs(UnmanagedType.BStr)] string Name] { [CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.BStr)] get; [CustomMemberDispId(1)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(1), IndexerName("Field")]
+		string this[[In, MarshalAs(UnmanagedType.BStr)] string Name] { [DispId(1)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 	}
 
 	[ComImport, Guid("C00020CF-0000-4ae2-b6df-b9c873e9b78e"), InterfaceType(ComInterfaceType.InterfaceIsDual), DefaultMember("Element")]
 	public interface IDataSetTableRecords : IEnumerable
 	{
-		[CustomMemberDispId(1)][return: MarshalAs(UnmanagedType.Interface)]
+		[DispId(1)][return: MarshalAs(UnmanagedType.Interface)]
 		new IEnumerator GetEnumerator();
 	}
 	#endregion

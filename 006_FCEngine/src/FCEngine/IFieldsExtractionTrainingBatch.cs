@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Reflection;
-using CustomMemberDispIdAttribute = System.Runtime.InteropServices.DispIdAttribute;
 
 namespace FCEngine
 {
@@ -13,10 +12,10 @@ namespace FCEngine
 		/// <summary>
 		/// The getters have no dispid of their own; they take the id from the property.
 		/// </summary>
-		[CustomMemberDispId(1)]
+		[DispId(1)]
 		IBatch Batch { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
-		[CustomMemberDispId(2)]
+		[DispId(2)]
 		IFieldsExtractionTrainer FieldsExtractionTrainer { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		bool IsNlpTrainingBatch { get; [param: In] set; }
