@@ -1,4 +1,4 @@
-using WixExtend = Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
+using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,7 +9,7 @@ namespace Torlatix.LicenseServer.Setup.UI
         public PlanPage()
         {
             Loaded += PlanPage_Loaded;
-            Unloaded += (sender, e) => this.Log(WixExtend.LogLevel.Verbose, "Unloaded");
+            Unloaded += (sender, e) => this.Log(LogLevel.Verbose, "Unloaded");
             InitializeComponent();
         }
 
@@ -18,7 +18,7 @@ namespace Torlatix.LicenseServer.Setup.UI
             get { return App.Current; }
         }
 
-        private WixExtend.Engine Engine
+        private Engine Engine
         {
             get { return App.Engine; }
         }
@@ -34,7 +34,7 @@ namespace Torlatix.LicenseServer.Setup.UI
         /// </summary>
         private void PlanPage_Loaded(object sender, RoutedEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, "Loaded");
+            this.Log(LogLevel.Verbose, "Loaded");
             App.PlanBegin -= App_PlanBegin;
             App.PlanPackageBegin -= App_PlanPackageBegin;
             App.PlanMsiFeature -= App_PlanMsiFeature;
@@ -52,9 +52,9 @@ namespace Torlatix.LicenseServer.Setup.UI
             Engine.Plan(Model.InstallAction);
         }
 
-        private void App_PlanBegin(object sender, WixExtend.PlanBeginEventArgs e)
+        private void App_PlanBegin(object sender, PlanBeginEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, "App_PlanBegin");
+            this.Log(LogLevel.Verbose, "App_PlanBegin");
             Model.OnPlanBegin();
             // The engine raises plan events off the UI thread, so controls are updated through the
             // Dispatcher.
@@ -64,9 +64,9 @@ namespace Torlatix.LicenseServer.Setup.UI
             });
         }
 
-        private void App_PlanPackageBegin(object sender, WixExtend.PlanPackageBeginEventArgs e)
+        private void App_PlanPackageBegin(object sender, PlanPackageBeginEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, string.Format("{0} package: {1}, state: {2}", "App_PlanPackageBegin", e.PackageId, e.State));
+            this.Log(LogLevel.Verbose, string.Format("{0} package: {1}, state: {2}", "App_PlanPackageBegin", e.PackageId, e.State));
             // The model is called before the message is built, so the shown state is the request
             // it set, not the engine's default.
             Model.OnPlanPackageBegin(e);
@@ -79,12 +79,12 @@ namespace Torlatix.LicenseServer.Setup.UI
             });
         }
 
-        private void App_PlanMsiFeature(object sender, WixExtend.PlanMsiFeatureEventArgs e)
+        private void App_PlanMsiFeature(object sender, PlanMsiFeatureEventArgs e)
         {
             // The model first sets the feature state, so the log and the UI show the planned
             // state.
             Model.OnPlanMsiFeature(e);
-            this.Log(WixExtend.LogLevel.Verbose, "App_PlanMsiFeature feature: " + e.FeatureId + ", state: " + e.State);
+            this.Log(LogLevel.Verbose, "App_PlanMsiFeature feature: " + e.FeatureId + ", state: " + e.State);
             Dispatcher.Invoke(() =>
             {
                 var text = string.Format(Resource.Detect_Package_Feature, e.FeatureId, e.State) + "\r\n";
@@ -93,9 +93,9 @@ namespace Torlatix.LicenseServer.Setup.UI
             });
         }
 
-        private void App_PlanPackageComplete(object sender, WixExtend.PlanPackageCompleteEventArgs e)
+        private void App_PlanPackageComplete(object sender, PlanPackageCompleteEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, "App_PlanPackageComplete execute: " + e.Execute);
+            this.Log(LogLevel.Verbose, "App_PlanPackageComplete execute: " + e.Execute);
             Model.OnPlanPackageComplete(e);
 
             // Once an error is recorded, every later package completion shows that first error
@@ -120,9 +120,9 @@ namespace Torlatix.LicenseServer.Setup.UI
             }
         }
 
-        private void App_PlanComplete(object sender, WixExtend.PlanCompleteEventArgs e)
+        private void App_PlanComplete(object sender, PlanCompleteEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, "App_PlanComplete status: " + e.Status);
+            this.Log(LogLevel.Verbose, "App_PlanComplete status: " + e.Status);
             Model.OnPlanComplete(e);
             Dispatcher.Invoke(() =>
             {
@@ -136,9 +136,9 @@ namespace Torlatix.LicenseServer.Setup.UI
             Model.PageExit(this, UiStateProcessor.PageExit.NextAuto);
         }
 
-        private void App_PlanRelatedBundle(object sender, WixExtend.PlanRelatedBundleEventArgs e)
+        private void App_PlanRelatedBundle(object sender, PlanRelatedBundleEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, "App_PlanRelatedBundle bundle: " + e.BundleId + ", state: " + e.State);
+            this.Log(LogLevel.Verbose, "App_PlanRelatedBundle bundle: " + e.BundleId + ", state: " + e.State);
         }
 
         private void NextButton_Click(object sender, RoutedEventArgs e)
@@ -148,7 +148,7 @@ namespace Torlatix.LicenseServer.Setup.UI
 
         private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
-            this.Log(WixExtend.LogLevel.Verbose, "CancelButton_Click");
+            this.Log(LogLevel.Verbose, "CancelButton_Click");
             Model.PageExit(this, UiStateProcessor.PageExit.Cancel);
         }
     }
