@@ -36,7 +36,7 @@ namespace FCEngine
 			// Throws if the container does not support this notification interface, so nothing
 			// after this runs.
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out aPoint) ;
-			this.m_ConnectionPoint = (IConnectionPoint) aPoint;
+			this.m_ConnectionPoint = aPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 

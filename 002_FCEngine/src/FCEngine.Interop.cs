@@ -27,7 +27,7 @@ namespace FCEngine
 			// If the container does not support this IID the call throws. m_ConnectionPoint stays
 			// null and no list is created, so the next add retries Init.
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)(object)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -43,7 +43,7 @@ namespace FCEngine
 				// Every add and remove locks this instance, so the sink list and connection point
 				// only change under one lock. lockTaken lets the finally exit only when Enter
 				// actually took the lock.
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
@@ -56,17 +56,17 @@ namespace FCEngine
 				// Advise runs before the delegate is stored. An event raised in that window
 				// reaches a sink whose delegate is still null, and the sink's null check drops it.
 				// If Advise throws, the sink is never added to the list.
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				// Unadvise needs this cookie later; without it the sink could not be detached.
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnBatchProgressDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -80,7 +80,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				// Null when nothing was ever added or the last sink was removed; a remove then
 				// does nothing. A remove whose handler never matches also does nothing.
 				if (m_aEventSinkHelpers != null)
@@ -108,7 +108,7 @@ namespace FCEngine
 							// again.
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -126,7 +126,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -136,23 +136,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				IBatchEvents_SinkHelper iBatchEvents_SinkHelper = new IBatchEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnPageProgressDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -162,7 +162,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -180,7 +180,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -198,7 +198,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -208,23 +208,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				IBatchEvents_SinkHelper iBatchEvents_SinkHelper = new IBatchEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -234,7 +234,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -252,7 +252,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -270,7 +270,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -280,23 +280,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				IBatchEvents_SinkHelper iBatchEvents_SinkHelper = new IBatchEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -306,7 +306,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -324,7 +324,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -342,7 +342,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -352,23 +352,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				IBatchEvents_SinkHelper iBatchEvents_SinkHelper = new IBatchEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -378,7 +378,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -396,7 +396,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -414,7 +414,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -424,23 +424,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				IBatchEvents_SinkHelper iBatchEvents_SinkHelper = new IBatchEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnErrorDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -450,7 +450,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -468,7 +468,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -486,7 +486,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -496,23 +496,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				IBatchEvents_SinkHelper iBatchEvents_SinkHelper = new IBatchEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iBatchEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iBatchEvents_SinkHelper.m_OnWarningDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iBatchEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -522,7 +522,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -540,7 +540,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -558,7 +558,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -577,7 +577,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint != null)
 				{
 					foreach (IBatchEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
@@ -593,11 +593,11 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 
@@ -665,7 +665,7 @@ namespace FCEngine
 			// library.
 			Guid riid = new Guid(new byte[] { 98, 32, 0, 192, 0, 0, 226, 74, 182, 223, 185, 200, 115, 233, 183, 142 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)(object)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -677,23 +677,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				DIScanManagerEvents_SinkHelper dIScanManagerEvents_SinkHelper = new DIScanManagerEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)dIScanManagerEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(dIScanManagerEvents_SinkHelper, out pdwCookie);
 				dIScanManagerEvents_SinkHelper.m_dwCookie = pdwCookie;
 				dIScanManagerEvents_SinkHelper.m_NewImageDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)dIScanManagerEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(dIScanManagerEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -703,7 +703,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -722,7 +722,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(dIScanManagerEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -740,7 +740,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -750,23 +750,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				DIScanManagerEvents_SinkHelper dIScanManagerEvents_SinkHelper = new DIScanManagerEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)dIScanManagerEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(dIScanManagerEvents_SinkHelper, out pdwCookie);
 				dIScanManagerEvents_SinkHelper.m_dwCookie = pdwCookie;
 				dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)dIScanManagerEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(dIScanManagerEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -776,7 +776,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -796,7 +796,7 @@ namespace FCEngine
 							m_ConnectionPoint.Unadvise(dIScanManagerEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -814,7 +814,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -833,7 +833,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint != null)
 				{
 					foreach (DIScanManagerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
@@ -849,11 +849,11 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 
@@ -900,7 +900,7 @@ namespace FCEngine
 			// library.
 			Guid riid = new Guid(new byte[] { 92, 32, 0, 192, 0, 0, 226, 74, 182, 223, 185, 200, 115, 233, 183, 142 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)(object)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -912,23 +912,23 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				ICollectionEvents_SinkHelper iCollectionEvents_SinkHelper = new ICollectionEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise((object)iCollectionEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(iCollectionEvents_SinkHelper, out pdwCookie);
 				iCollectionEvents_SinkHelper.m_dwCookie = pdwCookie;
 				iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate = A_1;
-				m_aEventSinkHelpers.Add((object)iCollectionEvents_SinkHelper);
+				m_aEventSinkHelpers.Add(iCollectionEvents_SinkHelper);
 			}
 			finally
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -938,7 +938,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
@@ -958,7 +958,7 @@ namespace FCEngine
 							// released and Init runs again on the next add.
 							if (count <= 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -976,7 +976,7 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 		}
@@ -991,7 +991,7 @@ namespace FCEngine
 			bool lockTaken = false;
 			try
 			{
-				Monitor.Enter((object)this, ref lockTaken);
+				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint != null)
 				{
 					foreach (ICollectionEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
@@ -1007,11 +1007,11 @@ namespace FCEngine
 			{
 				if (lockTaken)
 				{
-					Monitor.Exit((object)this);
+					Monitor.Exit(this);
 				}
 			}
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 

@@ -119,7 +119,7 @@ namespace FCEngine
             // passed to Advise will not fit. If the lookup throws, m_ConnectionPoint stays null,
             // and the next add retries Init.
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // Created only after the connection point is obtained, so a failed lookup leaves both
             // fields null together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -433,7 +433,7 @@ namespace FCEngine
             200, 115, 233, 183, 142
          });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -594,7 +594,7 @@ namespace FCEngine
             200, 115, 233, 183, 142
          });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
