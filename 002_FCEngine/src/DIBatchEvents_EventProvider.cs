@@ -40,7 +40,7 @@ namespace FCEngine
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
-		public void add_OnBatchProgress(DIBatchEvents_OnBatchProgressEventHandler A_1)
+		public void add_OnBatchProgress(DIBatchEvents_OnBatchProgressEventHandler handler)
 		{
 			// Add and remove both lock this instance, so the list, the connection point and Init
 			// are never used by two threads at once.
@@ -60,13 +60,13 @@ namespace FCEngine
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				// The cookie is the only way to Unadvise this sink later.
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnBatchProgressDelegate = A_1;
+				aSinker.m_OnBatchProgressDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnBatchProgress(DIBatchEvents_OnBatchProgressEventHandler A_1)
+		public void remove_OnBatchProgress(DIBatchEvents_OnBatchProgressEventHandler handler)
 		{
 			lock (this)
 			{
@@ -85,7 +85,7 @@ namespace FCEngine
 							// Each sink holds a delegate for a single notification, so sinks for
 							// other notifications never match. Only the first match is removed; a
 							// handler added twice needs two removes.
-							if (((!(aEventSink.m_OnBatchProgressDelegate == null) && (aEventSink.m_OnBatchProgressDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnBatchProgressDelegate == null) && (aEventSink.m_OnBatchProgressDelegate.Equals(handler) == true))))
 							{
 								// The entry leaves the list before Unadvise. If Unadvise throws,
 								// the entry stays removed.
@@ -114,7 +114,7 @@ namespace FCEngine
 			
 		}
 		
-		public void add_OnPageProgress(DIBatchEvents_OnPageProgressEventHandler A_1)
+		public void add_OnPageProgress(DIBatchEvents_OnPageProgressEventHandler handler)
 		{
 			lock (this)
 			{
@@ -126,13 +126,13 @@ namespace FCEngine
 				int dwCookie;
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnPageProgressDelegate = A_1;
+				aSinker.m_OnPageProgressDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnPageProgress(DIBatchEvents_OnPageProgressEventHandler A_1)
+		public void remove_OnPageProgress(DIBatchEvents_OnPageProgressEventHandler handler)
 		{
 			lock (this)
 			{
@@ -145,7 +145,7 @@ namespace FCEngine
 						do 
 						{
 							DIBatchEvents_SinkHelper aEventSink = ((DIBatchEvents_SinkHelper)(this.m_aEventSinkHelpers[aIndex]));
-							if (((!(aEventSink.m_OnPageProgressDelegate == null) && (aEventSink.m_OnPageProgressDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnPageProgressDelegate == null) && (aEventSink.m_OnPageProgressDelegate.Equals(handler) == true))))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(aIndex);
 								this.m_ConnectionPoint.Unadvise(aEventSink.m_dwCookie);
@@ -168,7 +168,7 @@ namespace FCEngine
 			
 		}
 		
-		public void add_OnPageRectProcessed(DIBatchEvents_OnPageRectProcessedEventHandler A_1)
+		public void add_OnPageRectProcessed(DIBatchEvents_OnPageRectProcessedEventHandler handler)
 		{
 			lock (this)
 			{
@@ -180,13 +180,13 @@ namespace FCEngine
 				int dwCookie;
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnPageRectProcessedDelegate = A_1;
+				aSinker.m_OnPageRectProcessedDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnPageRectProcessed(DIBatchEvents_OnPageRectProcessedEventHandler A_1)
+		public void remove_OnPageRectProcessed(DIBatchEvents_OnPageRectProcessedEventHandler handler)
 		{
 			lock (this)
 			{
@@ -199,7 +199,7 @@ namespace FCEngine
 						do 
 						{
 							DIBatchEvents_SinkHelper aEventSink = ((DIBatchEvents_SinkHelper)(this.m_aEventSinkHelpers[aIndex]));
-							if (((!(aEventSink.m_OnPageRectProcessedDelegate == null) && (aEventSink.m_OnPageRectProcessedDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnPageRectProcessedDelegate == null) && (aEventSink.m_OnPageRectProcessedDelegate.Equals(handler) == true))))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(aIndex);
 								this.m_ConnectionPoint.Unadvise(aEventSink.m_dwCookie);
@@ -222,7 +222,7 @@ namespace FCEngine
 			
 		}
 		
-		public void add_OnRecognizerTip(DIBatchEvents_OnRecognizerTipEventHandler A_1)
+		public void add_OnRecognizerTip(DIBatchEvents_OnRecognizerTipEventHandler handler)
 		{
 			lock (this)
 			{
@@ -234,13 +234,13 @@ namespace FCEngine
 				int dwCookie;
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnRecognizerTipDelegate = A_1;
+				aSinker.m_OnRecognizerTipDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnRecognizerTip(DIBatchEvents_OnRecognizerTipEventHandler A_1)
+		public void remove_OnRecognizerTip(DIBatchEvents_OnRecognizerTipEventHandler handler)
 		{
 			lock (this)
 			{
@@ -253,7 +253,7 @@ namespace FCEngine
 						do 
 						{
 							DIBatchEvents_SinkHelper aEventSink = ((DIBatchEvents_SinkHelper)(this.m_aEventSinkHelpers[aIndex]));
-							if (((!(aEventSink.m_OnRecognizerTipDelegate == null) && (aEventSink.m_OnRecognizerTipDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnRecognizerTipDelegate == null) && (aEventSink.m_OnRecognizerTipDelegate.Equals(handler) == true))))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(aIndex);
 								this.m_ConnectionPoint.Unadvise(aEventSink.m_dwCookie);
@@ -276,7 +276,7 @@ namespace FCEngine
 			
 		}
 		
-		public void add_OnProcessMessages(DIBatchEvents_OnProcessMessagesEventHandler A_1)
+		public void add_OnProcessMessages(DIBatchEvents_OnProcessMessagesEventHandler handler)
 		{
 			lock (this)
 			{
@@ -288,13 +288,13 @@ namespace FCEngine
 				int dwCookie;
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnProcessMessagesDelegate = A_1;
+				aSinker.m_OnProcessMessagesDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnProcessMessages(DIBatchEvents_OnProcessMessagesEventHandler A_1)
+		public void remove_OnProcessMessages(DIBatchEvents_OnProcessMessagesEventHandler handler)
 		{
 			lock (this)
 			{
@@ -307,7 +307,7 @@ namespace FCEngine
 						do 
 						{
 							DIBatchEvents_SinkHelper aEventSink = ((DIBatchEvents_SinkHelper)(this.m_aEventSinkHelpers[aIndex]));
-							if (((!(aEventSink.m_OnProcessMessagesDelegate == null) && (aEventSink.m_OnProcessMessagesDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnProcessMessagesDelegate == null) && (aEventSink.m_OnProcessMessagesDelegate.Equals(handler) == true))))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(aIndex);
 								this.m_ConnectionPoint.Unadvise(aEventSink.m_dwCookie);
@@ -330,7 +330,7 @@ namespace FCEngine
 			
 		}
 		
-		public void add_OnError(DIBatchEvents_OnErrorEventHandler A_1)
+		public void add_OnError(DIBatchEvents_OnErrorEventHandler handler)
 		{
 			lock (this)
 			{
@@ -342,13 +342,13 @@ namespace FCEngine
 				int dwCookie;
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnErrorDelegate = A_1;
+				aSinker.m_OnErrorDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnError(DIBatchEvents_OnErrorEventHandler A_1)
+		public void remove_OnError(DIBatchEvents_OnErrorEventHandler handler)
 		{
 			lock (this)
 			{
@@ -361,7 +361,7 @@ namespace FCEngine
 						do 
 						{
 							DIBatchEvents_SinkHelper aEventSink = ((DIBatchEvents_SinkHelper)(this.m_aEventSinkHelpers[aIndex]));
-							if (((!(aEventSink.m_OnErrorDelegate == null) && (aEventSink.m_OnErrorDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnErrorDelegate == null) && (aEventSink.m_OnErrorDelegate.Equals(handler) == true))))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(aIndex);
 								this.m_ConnectionPoint.Unadvise(aEventSink.m_dwCookie);
@@ -384,7 +384,7 @@ namespace FCEngine
 			
 		}
 		
-		public void add_OnWarning(DIBatchEvents_OnWarningEventHandler A_1)
+		public void add_OnWarning(DIBatchEvents_OnWarningEventHandler handler)
 		{
 			lock (this)
 			{
@@ -396,13 +396,13 @@ namespace FCEngine
 				int dwCookie;
 				this.m_ConnectionPoint.Advise(aSinker, out dwCookie);
 				aSinker.m_dwCookie = dwCookie;
-				aSinker.m_OnWarningDelegate = A_1;
+				aSinker.m_OnWarningDelegate = handler;
 				this.m_aEventSinkHelpers.Add(aSinker);
 			}
 			
 		}
 		
-		public void remove_OnWarning(DIBatchEvents_OnWarningEventHandler A_1)
+		public void remove_OnWarning(DIBatchEvents_OnWarningEventHandler handler)
 		{
 			lock (this)
 			{
@@ -415,7 +415,7 @@ namespace FCEngine
 						do 
 						{
 							DIBatchEvents_SinkHelper aEventSink = ((DIBatchEvents_SinkHelper)(this.m_aEventSinkHelpers[aIndex]));
-							if (((!(aEventSink.m_OnWarningDelegate == null) && (aEventSink.m_OnWarningDelegate.Equals(A_1) == true))))
+							if (((!(aEventSink.m_OnWarningDelegate == null) && (aEventSink.m_OnWarningDelegate.Equals(handler) == true))))
 							{
 								this.m_aEventSinkHelpers.RemoveAt(aIndex);
 								this.m_ConnectionPoint.Unadvise(aEventSink.m_dwCookie);
@@ -439,11 +439,11 @@ namespace FCEngine
 		}
 		
 		/// <summary>
-		/// A_1 must implement IConnectionPointContainer, otherwise the cast throws here.
+		/// source must implement IConnectionPointContainer, otherwise the cast throws here.
 		/// </summary>
-		public DIBatchEvents_EventProvider(object A_1)
+		public DIBatchEvents_EventProvider(object source)
 		{
-			this.m_ConnectionPointContainer = ((IConnectionPointContainer)(A_1));
+			this.m_ConnectionPointContainer = ((IConnectionPointContainer)(source));
 		}
 		
 		public void Dispose()

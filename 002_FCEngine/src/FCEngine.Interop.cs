@@ -35,7 +35,7 @@ namespace FCEngine
 		/// Attaches one sink for this handler; every other add method follows the same steps with a
 		/// different delegate field.
 		/// </summary>
-		public void add_OnBatchProgress(IBatchEvents_OnBatchProgressEventHandler A_1)
+		public void add_OnBatchProgress(IBatchEvents_OnBatchProgressEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -59,7 +59,7 @@ namespace FCEngine
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				// Unadvise needs this cookie later; without it the sink could not be detached.
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnBatchProgressDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnBatchProgressDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -72,10 +72,10 @@ namespace FCEngine
 		}
 
 		/// <summary>
-		/// Detaches the first sink whose OnBatchProgress delegate equals A_1; every other remove
+		/// Detaches the first sink whose OnBatchProgress delegate equals handler; every other remove
 		/// method follows the same steps.
 		/// </summary>
-		public void remove_OnBatchProgress(IBatchEvents_OnBatchProgressEventHandler A_1)
+		public void remove_OnBatchProgress(IBatchEvents_OnBatchProgressEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -97,7 +97,7 @@ namespace FCEngine
 						// Delegate equality compares target and method, so a new delegate made
 						// from the same method and object still matches. Only the first match is
 						// removed, so a handler added twice needs two removes.
-						if (iBatchEvents_SinkHelper.m_OnBatchProgressDelegate != null && iBatchEvents_SinkHelper.m_OnBatchProgressDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnBatchProgressDelegate != null && iBatchEvents_SinkHelper.m_OnBatchProgressDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -131,7 +131,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnPageProgress(IBatchEvents_OnPageProgressEventHandler A_1)
+		public void add_OnPageProgress(IBatchEvents_OnPageProgressEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -145,7 +145,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnPageProgressDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnPageProgressDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -157,7 +157,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnPageProgress(IBatchEvents_OnPageProgressEventHandler A_1)
+		public void remove_OnPageProgress(IBatchEvents_OnPageProgressEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -174,7 +174,7 @@ namespace FCEngine
 					while (true)
 					{
 						IBatchEvents_SinkHelper iBatchEvents_SinkHelper = (IBatchEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iBatchEvents_SinkHelper.m_OnPageProgressDelegate != null && iBatchEvents_SinkHelper.m_OnPageProgressDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnPageProgressDelegate != null && iBatchEvents_SinkHelper.m_OnPageProgressDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -203,7 +203,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnPageRectProcessed(IBatchEvents_OnPageRectProcessedEventHandler A_1)
+		public void add_OnPageRectProcessed(IBatchEvents_OnPageRectProcessedEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -217,7 +217,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -229,7 +229,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnPageRectProcessed(IBatchEvents_OnPageRectProcessedEventHandler A_1)
+		public void remove_OnPageRectProcessed(IBatchEvents_OnPageRectProcessedEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -246,7 +246,7 @@ namespace FCEngine
 					while (true)
 					{
 						IBatchEvents_SinkHelper iBatchEvents_SinkHelper = (IBatchEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate != null && iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate != null && iBatchEvents_SinkHelper.m_OnPageRectProcessedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -275,7 +275,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnRecognizerTip(IBatchEvents_OnRecognizerTipEventHandler A_1)
+		public void add_OnRecognizerTip(IBatchEvents_OnRecognizerTipEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -289,7 +289,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -301,7 +301,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnRecognizerTip(IBatchEvents_OnRecognizerTipEventHandler A_1)
+		public void remove_OnRecognizerTip(IBatchEvents_OnRecognizerTipEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -318,7 +318,7 @@ namespace FCEngine
 					while (true)
 					{
 						IBatchEvents_SinkHelper iBatchEvents_SinkHelper = (IBatchEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate != null && iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate != null && iBatchEvents_SinkHelper.m_OnRecognizerTipDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -347,7 +347,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnProcessMessages(IBatchEvents_OnProcessMessagesEventHandler A_1)
+		public void add_OnProcessMessages(IBatchEvents_OnProcessMessagesEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -361,7 +361,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -373,7 +373,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnProcessMessages(IBatchEvents_OnProcessMessagesEventHandler A_1)
+		public void remove_OnProcessMessages(IBatchEvents_OnProcessMessagesEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -390,7 +390,7 @@ namespace FCEngine
 					while (true)
 					{
 						IBatchEvents_SinkHelper iBatchEvents_SinkHelper = (IBatchEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate != null && iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate != null && iBatchEvents_SinkHelper.m_OnProcessMessagesDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -419,7 +419,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnError(IBatchEvents_OnErrorEventHandler A_1)
+		public void add_OnError(IBatchEvents_OnErrorEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -433,7 +433,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnErrorDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnErrorDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -445,7 +445,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnError(IBatchEvents_OnErrorEventHandler A_1)
+		public void remove_OnError(IBatchEvents_OnErrorEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -462,7 +462,7 @@ namespace FCEngine
 					while (true)
 					{
 						IBatchEvents_SinkHelper iBatchEvents_SinkHelper = (IBatchEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iBatchEvents_SinkHelper.m_OnErrorDelegate != null && iBatchEvents_SinkHelper.m_OnErrorDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnErrorDelegate != null && iBatchEvents_SinkHelper.m_OnErrorDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -491,7 +491,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnWarning(IBatchEvents_OnWarningEventHandler A_1)
+		public void add_OnWarning(IBatchEvents_OnWarningEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -505,7 +505,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iBatchEvents_SinkHelper, out pdwCookie);
 				iBatchEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iBatchEvents_SinkHelper.m_OnWarningDelegate = A_1;
+				iBatchEvents_SinkHelper.m_OnWarningDelegate = handler;
 				m_aEventSinkHelpers.Add(iBatchEvents_SinkHelper);
 			}
 			finally
@@ -517,7 +517,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnWarning(IBatchEvents_OnWarningEventHandler A_1)
+		public void remove_OnWarning(IBatchEvents_OnWarningEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -534,7 +534,7 @@ namespace FCEngine
 					while (true)
 					{
 						IBatchEvents_SinkHelper iBatchEvents_SinkHelper = (IBatchEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iBatchEvents_SinkHelper.m_OnWarningDelegate != null && iBatchEvents_SinkHelper.m_OnWarningDelegate.Equals(A_1))
+						if (iBatchEvents_SinkHelper.m_OnWarningDelegate != null && iBatchEvents_SinkHelper.m_OnWarningDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iBatchEvents_SinkHelper.m_dwCookie);
@@ -565,11 +565,11 @@ namespace FCEngine
 
 		/// <summary>
 		/// Only the container is kept; no connection point is looked up until the first handler is
-		/// added. A_1 must implement IConnectionPointContainer or the cast throws.
+		/// added. source must implement IConnectionPointContainer or the cast throws.
 		/// </summary>
-		public IBatchEvents_EventProvider(object A_1)
+		public IBatchEvents_EventProvider(object source)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)A_1;
+			m_ConnectionPointContainer = (IConnectionPointContainer)source;
 		}
 
 		public void Dispose()
@@ -672,7 +672,7 @@ namespace FCEngine
 		/// <summary>
 		/// Same steps as the batch provider: lazy Init, then one Advise per handler.
 		/// </summary>
-		public void add_NewImage(DIScanManagerEvents_NewImageEventHandler A_1)
+		public void add_NewImage(DIScanManagerEvents_NewImageEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -686,7 +686,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(dIScanManagerEvents_SinkHelper, out pdwCookie);
 				dIScanManagerEvents_SinkHelper.m_dwCookie = pdwCookie;
-				dIScanManagerEvents_SinkHelper.m_NewImageDelegate = A_1;
+				dIScanManagerEvents_SinkHelper.m_NewImageDelegate = handler;
 				m_aEventSinkHelpers.Add(dIScanManagerEvents_SinkHelper);
 			}
 			finally
@@ -698,7 +698,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_NewImage(DIScanManagerEvents_NewImageEventHandler A_1)
+		public void remove_NewImage(DIScanManagerEvents_NewImageEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -716,7 +716,7 @@ namespace FCEngine
 					{
 						DIScanManagerEvents_SinkHelper dIScanManagerEvents_SinkHelper = (DIScanManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
 						// Only the first sink holding an equal NewImage delegate is detached.
-						if (dIScanManagerEvents_SinkHelper.m_NewImageDelegate != null && dIScanManagerEvents_SinkHelper.m_NewImageDelegate.Equals(A_1))
+						if (dIScanManagerEvents_SinkHelper.m_NewImageDelegate != null && dIScanManagerEvents_SinkHelper.m_NewImageDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(dIScanManagerEvents_SinkHelper.m_dwCookie);
@@ -745,7 +745,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_ScanStopped(DIScanManagerEvents_ScanStoppedEventHandler A_1)
+		public void add_ScanStopped(DIScanManagerEvents_ScanStoppedEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -759,7 +759,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(dIScanManagerEvents_SinkHelper, out pdwCookie);
 				dIScanManagerEvents_SinkHelper.m_dwCookie = pdwCookie;
-				dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate = A_1;
+				dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate = handler;
 				m_aEventSinkHelpers.Add(dIScanManagerEvents_SinkHelper);
 			}
 			finally
@@ -771,7 +771,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_ScanStopped(DIScanManagerEvents_ScanStoppedEventHandler A_1)
+		public void remove_ScanStopped(DIScanManagerEvents_ScanStoppedEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -790,7 +790,7 @@ namespace FCEngine
 						DIScanManagerEvents_SinkHelper dIScanManagerEvents_SinkHelper = (DIScanManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
 						// A sink holding only a NewImage delegate never matches here, because its
 						// ScanStopped field is null.
-						if (dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate != null && dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate.Equals(A_1))
+						if (dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate != null && dIScanManagerEvents_SinkHelper.m_ScanStoppedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(dIScanManagerEvents_SinkHelper.m_dwCookie);
@@ -820,12 +820,12 @@ namespace FCEngine
 		}
 
 		/// <summary>
-		/// Same rule as the batch provider: A_1 must be a connection point container, and lookup
+		/// Same rule as the batch provider: source must be a connection point container, and lookup
 		/// waits for the first add.
 		/// </summary>
-		public DIScanManagerEvents_EventProvider(object A_1)
+		public DIScanManagerEvents_EventProvider(object source)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)A_1;
+			m_ConnectionPointContainer = (IConnectionPointContainer)source;
 		}
 
 		public void Dispose()
@@ -907,7 +907,7 @@ namespace FCEngine
 		/// <summary>
 		/// One sink and one Advise per handler, under the instance lock.
 		/// </summary>
-		public void add_OnCollectionChanged(ICollectionEvents_OnCollectionChangedEventHandler A_1)
+		public void add_OnCollectionChanged(ICollectionEvents_OnCollectionChangedEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -921,7 +921,7 @@ namespace FCEngine
 				int pdwCookie = 0;
 				m_ConnectionPoint.Advise(iCollectionEvents_SinkHelper, out pdwCookie);
 				iCollectionEvents_SinkHelper.m_dwCookie = pdwCookie;
-				iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate = A_1;
+				iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(iCollectionEvents_SinkHelper);
 			}
 			finally
@@ -933,7 +933,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnCollectionChanged(ICollectionEvents_OnCollectionChangedEventHandler A_1)
+		public void remove_OnCollectionChanged(ICollectionEvents_OnCollectionChangedEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -950,7 +950,7 @@ namespace FCEngine
 					while (true)
 					{
 						ICollectionEvents_SinkHelper iCollectionEvents_SinkHelper = (ICollectionEvents_SinkHelper)m_aEventSinkHelpers[index];
-						if (iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate != null && iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate.Equals(A_1))
+						if (iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate != null && iCollectionEvents_SinkHelper.m_OnCollectionChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(iCollectionEvents_SinkHelper.m_dwCookie);
@@ -981,9 +981,9 @@ namespace FCEngine
 			}
 		}
 
-		public ICollectionEvents_EventProvider(object A_1)
+		public ICollectionEvents_EventProvider(object source)
 		{
-			m_ConnectionPointContainer = (IConnectionPointContainer)A_1;
+			m_ConnectionPointContainer = (IConnectionPointContainer)source;
 		}
 
 		public void Dispose()

@@ -107,7 +107,7 @@ namespace FCEngine
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
-		public void add_OnProgress(IProcessingEvents_OnProgressEventHandler A_1)
+		public void add_OnProgress(IProcessingEvents_OnProgressEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -127,7 +127,7 @@ namespace FCEngine
 				iProcessingEvents_SinkHelper.m_dwCookie = value;
 				// Only one delegate field is set per helper. The remove methods match on that
 				// field, so a helper created for OnProgress is never removed by remove_OnError.
-				iProcessingEvents_SinkHelper.m_OnProgressDelegate = A_1;
+				iProcessingEvents_SinkHelper.m_OnProgressDelegate = handler;
 				m_aEventSinkHelpers.Add(iProcessingEvents_SinkHelper);
 			}
 			finally
@@ -139,7 +139,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnProgress(IProcessingEvents_OnProgressEventHandler A_1)
+		public void remove_OnProgress(IProcessingEvents_OnProgressEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -156,7 +156,7 @@ namespace FCEngine
 						IProcessingEvents_SinkHelper iProcessingEvents_SinkHelper = (IProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
 						// Delegate.Equals compares target and method, so an equivalent new
 						// delegate instance also matches. Only the first match is removed.
-						if (iProcessingEvents_SinkHelper.m_OnProgressDelegate != null && iProcessingEvents_SinkHelper.m_OnProgressDelegate.Equals(A_1))
+						if (iProcessingEvents_SinkHelper.m_OnProgressDelegate != null && iProcessingEvents_SinkHelper.m_OnProgressDelegate.Equals(handler))
 						{
 							// The helper is removed from the list before Unadvise. If Unadvise
 							// throws, the helper is already gone from the list.
@@ -185,7 +185,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnError(IProcessingEvents_OnErrorEventHandler A_1)
+		public void add_OnError(IProcessingEvents_OnErrorEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -199,7 +199,7 @@ namespace FCEngine
 				int value = 0;
 				m_ConnectionPoint.Advise(iProcessingEvents_SinkHelper, out value);
 				iProcessingEvents_SinkHelper.m_dwCookie = value;
-				iProcessingEvents_SinkHelper.m_OnErrorDelegate = A_1;
+				iProcessingEvents_SinkHelper.m_OnErrorDelegate = handler;
 				m_aEventSinkHelpers.Add(iProcessingEvents_SinkHelper);
 			}
 			finally
@@ -211,7 +211,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnError(IProcessingEvents_OnErrorEventHandler A_1)
+		public void remove_OnError(IProcessingEvents_OnErrorEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -223,7 +223,7 @@ namespace FCEngine
 					for (int i = 0; i < count; i++)
 					{
 						IProcessingEvents_SinkHelper iProcessingEvents_SinkHelper = (IProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (iProcessingEvents_SinkHelper.m_OnErrorDelegate != null && iProcessingEvents_SinkHelper.m_OnErrorDelegate.Equals(A_1))
+						if (iProcessingEvents_SinkHelper.m_OnErrorDelegate != null && iProcessingEvents_SinkHelper.m_OnErrorDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(iProcessingEvents_SinkHelper.m_dwCookie);
@@ -247,7 +247,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnWarning(IProcessingEvents_OnWarningEventHandler A_1)
+		public void add_OnWarning(IProcessingEvents_OnWarningEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -261,7 +261,7 @@ namespace FCEngine
 				int value = 0;
 				m_ConnectionPoint.Advise(iProcessingEvents_SinkHelper, out value);
 				iProcessingEvents_SinkHelper.m_dwCookie = value;
-				iProcessingEvents_SinkHelper.m_OnWarningDelegate = A_1;
+				iProcessingEvents_SinkHelper.m_OnWarningDelegate = handler;
 				m_aEventSinkHelpers.Add(iProcessingEvents_SinkHelper);
 			}
 			finally
@@ -273,7 +273,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnWarning(IProcessingEvents_OnWarningEventHandler A_1)
+		public void remove_OnWarning(IProcessingEvents_OnWarningEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -285,7 +285,7 @@ namespace FCEngine
 					for (int i = 0; i < count; i++)
 					{
 						IProcessingEvents_SinkHelper iProcessingEvents_SinkHelper = (IProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (iProcessingEvents_SinkHelper.m_OnWarningDelegate != null && iProcessingEvents_SinkHelper.m_OnWarningDelegate.Equals(A_1))
+						if (iProcessingEvents_SinkHelper.m_OnWarningDelegate != null && iProcessingEvents_SinkHelper.m_OnWarningDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(iProcessingEvents_SinkHelper.m_dwCookie);
@@ -309,7 +309,7 @@ namespace FCEngine
 			}
 		}
 
-		public void add_OnMessage(IProcessingEvents_OnMessageEventHandler A_1)
+		public void add_OnMessage(IProcessingEvents_OnMessageEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -323,7 +323,7 @@ namespace FCEngine
 				int value = 0;
 				m_ConnectionPoint.Advise(iProcessingEvents_SinkHelper, out value);
 				iProcessingEvents_SinkHelper.m_dwCookie = value;
-				iProcessingEvents_SinkHelper.m_OnMessageDelegate = A_1;
+				iProcessingEvents_SinkHelper.m_OnMessageDelegate = handler;
 				m_aEventSinkHelpers.Add(iProcessingEvents_SinkHelper);
 			}
 			finally
@@ -335,7 +335,7 @@ namespace FCEngine
 			}
 		}
 
-		public void remove_OnMessage(IProcessingEvents_OnMessageEventHandler A_1)
+		public void remove_OnMessage(IProcessingEvents_OnMessageEventHandler handler)
 		{
 			bool lockTaken = false;
 			try
@@ -347,7 +347,7 @@ namespace FCEngine
 					for (int i = 0; i < count; i++)
 					{
 						IProcessingEvents_SinkHelper iProcessingEvents_SinkHelper = (IProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (iProcessingEvents_SinkHelper.m_OnMessageDelegate != null && iProcessingEvents_SinkHelper.m_OnMessageDelegate.Equals(A_1))
+						if (iProcessingEvents_SinkHelper.m_OnMessageDelegate != null && iProcessingEvents_SinkHelper.m_OnMessageDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(iProcessingEvents_SinkHelper.m_dwCookie);
@@ -375,9 +375,9 @@ namespace FCEngine
 		/// The source object must implement IConnectionPointContainer, otherwise the cast throws
 		/// InvalidCastException here rather than at the first subscription.
 		/// </summary>
-		public IProcessingEvents_EventProvider(object A_1)
+		public IProcessingEvents_EventProvider(object source)
 		{
-			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1;
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)source;
 		}
 
 		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;

@@ -129,7 +129,7 @@ namespace FCEngine
         /// Every call advises a new sink, even for a delegate that is already subscribed. Adding
         /// the same handler twice makes it run twice per event and takes two removals to undo.
         /// </summary>
-        public void add_OnProgress(DIProcessingEvents_OnProgressEventHandler A_1)
+        public void add_OnProgress(DIProcessingEvents_OnProgressEventHandler handler)
         {
             // Serializes lazy Init, Advise and list changes against concurrent add and remove
             // calls on this provider.
@@ -144,16 +144,16 @@ namespace FCEngine
                 tempSinkHelper.m_dwCookie = tempCookie;
                 // Assigned after Advise. The sink's null check ignores any event the engine raises
                 // on it before this line.
-                tempSinkHelper.m_OnProgressDelegate = A_1;
+                tempSinkHelper.m_OnProgressDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
 
         /// <summary>
-        /// Detaches only the first sink whose delegate equals A_1. A handler that is not
+        /// Detaches only the first sink whose delegate equals handler. A handler that is not
         /// subscribed, or an empty or released list, makes this a no-op.
         /// </summary>
-        public void remove_OnProgress(DIProcessingEvents_OnProgressEventHandler A_1)
+        public void remove_OnProgress(DIProcessingEvents_OnProgressEventHandler handler)
         {
             lock (this)
             {
@@ -169,7 +169,7 @@ namespace FCEngine
                     // Delegate equality compares target and method, so a new delegate built from
                     // the same instance method still matches. Sinks holding a different event's
                     // delegate have null here and are skipped.
-                    if ((tempSinkHelper.m_OnProgressDelegate != null) && ((tempSinkHelper.m_OnProgressDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_OnProgressDelegate != null) && ((tempSinkHelper.m_OnProgressDelegate.Equals(handler) == true) ? true : false))
                     {
                         // Removed from the list before Unadvise. The loop breaks right after, so
                         // shifting the indices does not matter.
@@ -196,7 +196,7 @@ namespace FCEngine
         /// <summary>
         /// Same pattern as add_OnProgress. The sink carries only the error handler.
         /// </summary>
-        public void add_OnError(DIProcessingEvents_OnErrorEventHandler A_1)
+        public void add_OnError(DIProcessingEvents_OnErrorEventHandler handler)
         {
             lock (this)
             {
@@ -205,7 +205,7 @@ namespace FCEngine
                 int tempCookie = 0;
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
                 tempSinkHelper.m_dwCookie = tempCookie;
-                tempSinkHelper.m_OnErrorDelegate = A_1;
+                tempSinkHelper.m_OnErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
@@ -215,7 +215,7 @@ namespace FCEngine
         /// list is shared with the other three events, so the connection point is released only
         /// when no sink of any kind remains.
         /// </summary>
-        public void remove_OnError(DIProcessingEvents_OnErrorEventHandler A_1)
+        public void remove_OnError(DIProcessingEvents_OnErrorEventHandler handler)
         {
             lock (this)
             {
@@ -226,7 +226,7 @@ namespace FCEngine
                 do
                 {
                     DIProcessingEvents_SinkHelper tempSinkHelper = (DIProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((tempSinkHelper.m_OnErrorDelegate != null) && ((tempSinkHelper.m_OnErrorDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_OnErrorDelegate != null) && ((tempSinkHelper.m_OnErrorDelegate.Equals(handler) == true) ? true : false))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -244,7 +244,7 @@ namespace FCEngine
         /// <summary>
         /// Same pattern as add_OnProgress, for warnings.
         /// </summary>
-        public void add_OnWarning(DIProcessingEvents_OnWarningEventHandler A_1)
+        public void add_OnWarning(DIProcessingEvents_OnWarningEventHandler handler)
         {
             lock (this)
             {
@@ -253,7 +253,7 @@ namespace FCEngine
                 int tempCookie = 0;
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
                 tempSinkHelper.m_dwCookie = tempCookie;
-                tempSinkHelper.m_OnWarningDelegate = A_1;
+                tempSinkHelper.m_OnWarningDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
@@ -261,7 +261,7 @@ namespace FCEngine
         /// <summary>
         /// Same rules as remove_OnProgress, for warning handlers.
         /// </summary>
-        public void remove_OnWarning(DIProcessingEvents_OnWarningEventHandler A_1)
+        public void remove_OnWarning(DIProcessingEvents_OnWarningEventHandler handler)
         {
             lock (this)
             {
@@ -272,7 +272,7 @@ namespace FCEngine
                 do
                 {
                     DIProcessingEvents_SinkHelper tempSinkHelper = (DIProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((tempSinkHelper.m_OnWarningDelegate != null) && ((tempSinkHelper.m_OnWarningDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_OnWarningDelegate != null) && ((tempSinkHelper.m_OnWarningDelegate.Equals(handler) == true) ? true : false))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -290,7 +290,7 @@ namespace FCEngine
         /// <summary>
         /// Same pattern as add_OnProgress, for messages.
         /// </summary>
-        public void add_OnMessage(DIProcessingEvents_OnMessageEventHandler A_1)
+        public void add_OnMessage(DIProcessingEvents_OnMessageEventHandler handler)
         {
             lock (this)
             {
@@ -299,7 +299,7 @@ namespace FCEngine
                 int tempCookie = 0;
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
                 tempSinkHelper.m_dwCookie = tempCookie;
-                tempSinkHelper.m_OnMessageDelegate = A_1;
+                tempSinkHelper.m_OnMessageDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
@@ -307,7 +307,7 @@ namespace FCEngine
         /// <summary>
         /// Same rules as remove_OnProgress, for message handlers.
         /// </summary>
-        public void remove_OnMessage(DIProcessingEvents_OnMessageEventHandler A_1)
+        public void remove_OnMessage(DIProcessingEvents_OnMessageEventHandler handler)
         {
             lock (this)
             {
@@ -318,7 +318,7 @@ namespace FCEngine
                 do
                 {
                     DIProcessingEvents_SinkHelper tempSinkHelper = (DIProcessingEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((tempSinkHelper.m_OnMessageDelegate != null) && ((tempSinkHelper.m_OnMessageDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_OnMessageDelegate != null) && ((tempSinkHelper.m_OnMessageDelegate.Equals(handler) == true) ? true : false))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -336,13 +336,13 @@ namespace FCEngine
 
         #region Constructor
         /// <summary>
-        /// The cast throws InvalidCastException if A_1 does not implement
-        /// IConnectionPointContainer. A null A_1 passes the cast, and the failure then surfaces in
+        /// The cast throws InvalidCastException if source does not implement
+        /// IConnectionPointContainer. A null source passes the cast, and the failure then surfaces in
         /// Init on the first add.
         /// </summary>
-        public DIProcessingEvents_EventProvider(object A_1)
+        public DIProcessingEvents_EventProvider(object source)
         {
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)source;
         }
         #endregion Constructor
 
@@ -441,7 +441,7 @@ namespace FCEngine
         /// Each call advises a separate sink, so duplicate subscriptions are delivered and removed
         /// one at a time.
         /// </summary>
-        public void add_OnCollectionChanged(DICollectionEvents_OnCollectionChangedEventHandler A_1)
+        public void add_OnCollectionChanged(DICollectionEvents_OnCollectionChangedEventHandler handler)
         {
             lock (this)
             {
@@ -450,16 +450,16 @@ namespace FCEngine
                 int tempCookie = 0;
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
                 tempSinkHelper.m_dwCookie = tempCookie;
-                tempSinkHelper.m_OnCollectionChangedDelegate = A_1;
+                tempSinkHelper.m_OnCollectionChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
 
         /// <summary>
-        /// Removes the first sink whose delegate equals A_1. When it was the only sink, the
+        /// Removes the first sink whose delegate equals handler. When it was the only sink, the
         /// connection point is released and the next add re-runs Init.
         /// </summary>
-        public void remove_OnCollectionChanged(DICollectionEvents_OnCollectionChangedEventHandler A_1)
+        public void remove_OnCollectionChanged(DICollectionEvents_OnCollectionChangedEventHandler handler)
         {
             lock (this)
             {
@@ -470,7 +470,7 @@ namespace FCEngine
                 do
                 {
                     DICollectionEvents_SinkHelper tempSinkHelper = (DICollectionEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((tempSinkHelper.m_OnCollectionChangedDelegate != null) && ((tempSinkHelper.m_OnCollectionChangedDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_OnCollectionChangedDelegate != null) && ((tempSinkHelper.m_OnCollectionChangedDelegate.Equals(handler) == true) ? true : false))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -488,11 +488,11 @@ namespace FCEngine
 
         #region Constructor
         /// <summary>
-        /// A_1 must implement IConnectionPointContainer. Otherwise the cast throws here.
+        /// source must implement IConnectionPointContainer. Otherwise the cast throws here.
         /// </summary>
-        public DICollectionEvents_EventProvider(object A_1)
+        public DICollectionEvents_EventProvider(object source)
         {
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)source;
         }
         #endregion Constructor
 
@@ -601,7 +601,7 @@ namespace FCEngine
         /// <summary>
         /// Same pattern as add_OnProgress. The sink carries only the new-image handler.
         /// </summary>
-        public void add_NewImage(IScanManagerEvents_NewImageEventHandler A_1)
+        public void add_NewImage(IScanManagerEvents_NewImageEventHandler handler)
         {
             lock (this)
             {
@@ -610,7 +610,7 @@ namespace FCEngine
                 int tempCookie = 0;
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
                 tempSinkHelper.m_dwCookie = tempCookie;
-                tempSinkHelper.m_NewImageDelegate = A_1;
+                tempSinkHelper.m_NewImageDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
@@ -619,7 +619,7 @@ namespace FCEngine
         /// Same rules as remove_OnProgress. The connection point is released only when no new-image
         /// or scan-stopped sink remains.
         /// </summary>
-        public void remove_NewImage(IScanManagerEvents_NewImageEventHandler A_1)
+        public void remove_NewImage(IScanManagerEvents_NewImageEventHandler handler)
         {
             lock (this)
             {
@@ -630,7 +630,7 @@ namespace FCEngine
                 do
                 {
                     IScanManagerEvents_SinkHelper tempSinkHelper = (IScanManagerEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((tempSinkHelper.m_NewImageDelegate != null) && ((tempSinkHelper.m_NewImageDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_NewImageDelegate != null) && ((tempSinkHelper.m_NewImageDelegate.Equals(handler) == true) ? true : false))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -648,7 +648,7 @@ namespace FCEngine
         /// <summary>
         /// Same pattern, with only the scan-stopped handler set.
         /// </summary>
-        public void add_ScanStopped(IScanManagerEvents_ScanStoppedEventHandler A_1)
+        public void add_ScanStopped(IScanManagerEvents_ScanStoppedEventHandler handler)
         {
             lock (this)
             {
@@ -657,7 +657,7 @@ namespace FCEngine
                 int tempCookie = 0;
                 m_ConnectionPoint.Advise(tempSinkHelper, out tempCookie);
                 tempSinkHelper.m_dwCookie = tempCookie;
-                tempSinkHelper.m_ScanStoppedDelegate = A_1;
+                tempSinkHelper.m_ScanStoppedDelegate = handler;
                 m_aEventSinkHelpers.Add(tempSinkHelper);
             }
         }
@@ -665,7 +665,7 @@ namespace FCEngine
         /// <summary>
         /// Same rules as remove_NewImage, for scan-stopped handlers.
         /// </summary>
-        public void remove_ScanStopped(IScanManagerEvents_ScanStoppedEventHandler A_1)
+        public void remove_ScanStopped(IScanManagerEvents_ScanStoppedEventHandler handler)
         {
             lock (this)
             {
@@ -676,7 +676,7 @@ namespace FCEngine
                 do
                 {
                     IScanManagerEvents_SinkHelper tempSinkHelper = (IScanManagerEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if ((tempSinkHelper.m_ScanStoppedDelegate != null) && ((tempSinkHelper.m_ScanStoppedDelegate.Equals(A_1) == true) ? true : false))
+                    if ((tempSinkHelper.m_ScanStoppedDelegate != null) && ((tempSinkHelper.m_ScanStoppedDelegate.Equals(handler) == true) ? true : false))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
@@ -694,11 +694,11 @@ namespace FCEngine
 
         #region Constructor
         /// <summary>
-        /// A_1 must implement IConnectionPointContainer. Otherwise the cast throws here.
+        /// source must implement IConnectionPointContainer. Otherwise the cast throws here.
         /// </summary>
-        public IScanManagerEvents_EventProvider(object A_1)
+        public IScanManagerEvents_EventProvider(object source)
         {
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)source;
         }
         #endregion Constructor
 
