@@ -634,8 +634,7 @@ namespace Torlatix.FlexiCaptureSdk.Setup.UI
 
 
             //стоимость установки
-            bool isoOOD = InstallCost.IsOutOfDiskSpace(Location);
-            return isoOOD;
+            return InstallCost.IsOutOfDiskSpace(Location);
 
         }
         public void OnPlanRelatedBundle(PlanRelatedBundleEventArgs e)

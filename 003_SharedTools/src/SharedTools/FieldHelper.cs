@@ -153,8 +153,7 @@ namespace SharedTools
         /// </summary>
         public static IField FindField(IDocument document, string fieldFullName)
         {
-            IField field = FindField(document.Sections, fieldFullName);
-            return field;
+            return FindField(document.Sections, fieldFullName);
         }
 
         /// <summary>
