@@ -398,16 +398,13 @@ namespace FCEngine
 				Monitor.Enter(this, ref lockTaken);
 				if (m_ConnectionPoint != null)
 				{
-					if (m_aEventSinkHelpers != null)
+					foreach (IProcessingEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
 					{
-						foreach (IProcessingEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-						{
-							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-						}
-						m_aEventSinkHelpers = null;
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
 				}
 			}
 			finally
