@@ -218,31 +218,25 @@ namespace SharedTools
                 if (instances != null)
                 {
                     foreach (IField instance in instances)
-                    {
-                        var instanceChildren = instance.Children;
-                        if (instanceChildren != null && instanceChildren.Count > 0)
-                            result += CalculateFoundFieldsInChildren(instanceChildren);
-                        else if (instance.Value != null && instance.Value.AsString.Length > 0)
-                            result++;
-                    }
+                        result += CalculateFoundFieldsInField(instance);
                     continue;
                 }
-                var children = field.Children;
-                if (children != null && children.Count > 0)
-                {
-                    result += CalculateFoundFieldsInChildren(children);
-                }
-                else
-                {
-                    // A leaf counts only if its value exists and its string form has at least one
-                    // character.
-                    var textValue = field.Value;
-                    if (textValue != null && textValue.AsString.Length > 0)
-                        result++;
-                }
+                result += CalculateFoundFieldsInField(field);
             }
 
             return result;
+        }
+
+        private static int CalculateFoundFieldsInField(IField field)
+        {
+            var children = field.Children;
+            if (children != null && children.Count > 0)
+                return CalculateFoundFieldsInChildren(children);
+
+            // A leaf counts only if its value exists and its string form has at least one
+            // character.
+            var textValue = field.Value;
+            return textValue != null && textValue.AsString.Length > 0 ? 1 : 0;
         }
     }
 }
